@@ -17,7 +17,7 @@ namespace Info_Ewidencja.Components
     {
         [Flags]
         public enum FieldAttribute // tylko do odczytu, nie musi być wypełnione
-        { Normal = 0, ReadOnly = 1, NotRequired = 2 };
+        { Normal = 0, ReadOnly = 1, NotRequired = 2, EditPlus = 4 };
 
         public enum FieldType
         {

@@ -40,7 +40,7 @@ namespace Info_Ewidencja.Components
             r = ScaleRectF(scale);
             float fSize = GetXFontSize(scale);
 
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Arial", fSize, PdfSharp.Drawing.XFontStyle.Regular, new PdfSharp.Drawing.XPdfFontOptions(true, true));
+            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Arial", fSize, PdfSharp.Drawing.XFontStyleEx.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             PdfSharp.Drawing.XBrush brush = PdfSharp.Drawing.XBrushes.Black;
             string Text = ValueFormat();
 
@@ -49,7 +49,7 @@ namespace Info_Ewidencja.Components
             Format.Alignment = PdfSharp.Drawing.XStringAlignment.Far;
 
             // The white fill hides the scanned image under the field before the text is drawn.
-            g.DrawRectangle(PdfSharp.Drawing.XBrushes.White, r);       
+            g.DrawRectangle(PdfSharp.Drawing.XBrushes.White, new PdfSharp.Drawing.XRect(r.X, r.Y, r.Width, r.Height));       
             // The text is right-aligned 3 units inside the field's right edge.
             g.DrawString(Text, font, brush, r.Right - 3, r.Top, Format);
         }

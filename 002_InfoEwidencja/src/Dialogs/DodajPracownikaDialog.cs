@@ -63,9 +63,9 @@ namespace Info_Ewidencja.Dialogs
                     // Index 0 is the first item of the typEdit list, so reordering those items
                     // changes which type is stored.
                     if (typEdit.SelectedIndex == 0)
-                        prac.TypOsoby = Belvator.DataBase.TypOsoby.Pracownikiem;
+                        prac.TypOsoby = Belvator.DataBase.TypOsoby.Pracownik;
                     else
-                        prac.TypOsoby = Belvator.DataBase.TypOsoby.Pozostali;
+                        prac.TypOsoby = Belvator.DataBase.TypOsoby.Inna;
 
                     if (!Edit)
                         Belvator.DataBase.InstanceDB.DataBaseEPPS.InsertPracownik(prac);
@@ -94,7 +94,7 @@ namespace Info_Ewidencja.Dialogs
             peselEdit.Text = prac.PESEL;
             nipEdit.Text = prac.NIP;
             // prac.Firma is read only for employees.
-            if (prac.TypOsoby == Belvator.DataBase.TypOsoby.Pracownikiem)
+            if (prac.TypOsoby == Belvator.DataBase.TypOsoby.Pracownik)
             {
                 typEdit.SelectedIndex = 0;
                 firmaEdit.Text = prac.Firma.Nazwa;

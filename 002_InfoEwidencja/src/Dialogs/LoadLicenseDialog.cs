@@ -175,6 +175,7 @@ namespace Info_Ewidencja.Dialogs
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(420, 0xaf);
+            base.Controls.Add(this.trialButton);
             base.Controls.Add(this.pasteKeyButton);
             base.Controls.Add(this.labelControl6);
             base.Controls.Add(this.labelControl5);

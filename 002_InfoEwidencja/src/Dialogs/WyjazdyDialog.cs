@@ -187,16 +187,16 @@ namespace Info_Ewidencja.Dialogs
                         wyjazd.DataWyjazdu = pracownik_group.DataWyjazdu;
                         wyjazd.DataPowrotu = pracownik_group.DataPowrotu;
                         //podaj cel
-                        wyjazd.Cel = pracownik_group.CelWyjazdu.Replace("'", "''");
+                        wyjazd.Cel = pracownik_group.CelWyjazdu;
                         //podaj trase
-                        wyjazd.OpisTrasy = pracownik_group.OpisTrasy.Replace("'", "''");
+                        wyjazd.OpisTrasy = pracownik_group.OpisTrasy;
                     }else
                     {
                         //daty
                         wyjazd.DataWyjazdu = osoba_group.DataWyjazdu;
                         wyjazd.DataPowrotu = osoba_group.DataPowrotu;
                         //podaj cel
-                        wyjazd.Cel = osoba_group.CelUdostepnienia.Replace("'", "''");
+                        wyjazd.Cel = osoba_group.CelUdostepnienia;
                     }
 
                     //podaj przebieg licznika
@@ -253,6 +253,7 @@ namespace Info_Ewidencja.Dialogs
             if (kalk_dial.ShowDialog() == DialogResult.OK)
             {
                 kilometryEdit.Text = kalk_dial.Odleglosc.ToString();
+                PoliczStanKoncowyLicznika();
                 // The route text exists only on the employee group, so for other persons only the
                 // distance is filled in.
                 if (selected_group == 0)

@@ -714,11 +714,11 @@ namespace Info_Ewidencja.Documents
 
         #region Pliki i katalogi
         /// <summary>
-        /// Builds the startup folder, then "\pdf\", then the PDF name.
+        /// Joins the startup folder, "pdf" and the PDF name.
         /// </summary>
         public string GetSrcPdfPath()
         {
-            return String.Format("{0}{1}{2}", m_pathToSoftware, "\\pdf\\", m_pdfName);
+            return System.IO.Path.Combine(m_pathToSoftware, "pdf", m_pdfName);
         }
 
         public string GetPdfName()
@@ -995,7 +995,7 @@ namespace Info_Ewidencja.Documents
         public void UpdateErrorMessage(WarningType type, string field, string msg)
         {
             PageField pf = GetField(field);
-            Settings.Settings.DocItemView.UpdateErrorMessage(pf, WarningType.Error, GetTitle(), field, msg);
+            Settings.Settings.DocItemView.UpdateErrorMessage(pf, type, GetTitle(), field, msg);
         }
 
         public virtual void RunEvents(bool AfterRemove)

@@ -15,8 +15,8 @@ namespace Info_Ewidencja.Mailing
             // body of the previous one.
             email = new MailMessage(mail_od, mail_do);
             smtp = new SmtpClient();
-            smtp.Port = 587;
-            smtp.Host = "smtp.mailer.example";
+            smtp.Port = Properties.Settings.Default.SmtpPort;
+            smtp.Host = Properties.Settings.Default.SmtpHost;
             smtp.Credentials = new NetworkCredential("sender@mailer.example", "SMTP_PASSWORD");
             smtp.EnableSsl = true;
         }

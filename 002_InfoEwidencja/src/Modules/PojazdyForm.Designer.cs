@@ -190,7 +190,7 @@ namespace Info_Ewidencja.Modules
             this.DataZmWykorzystania.ColumnEdit = this.zm_wykorz_DataTime;
             this.DataZmWykorzystania.DisplayFormat.FormatString = "d";
             this.DataZmWykorzystania.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.DataZmWykorzystania.FieldName = "Data_zm_wykorzystania";
+            this.DataZmWykorzystania.FieldName = "DataZmWykorzystania";
             this.DataZmWykorzystania.Name = "DataZmWykorzystania";
             this.DataZmWykorzystania.OptionsColumn.AllowEdit = false;
             this.DataZmWykorzystania.OptionsColumn.ReadOnly = true;

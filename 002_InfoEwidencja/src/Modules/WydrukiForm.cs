@@ -393,6 +393,8 @@ namespace Info_Ewidencja.Modules
             try
             {
                 int documentCount = docs.GetDocumentCount();
+                if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null)
+                    PdfSharp.Fonts.GlobalFontSettings.FontResolver = new Info_Ewidencja.classes.LiberationFontResolver();
 
                 for(int i=0;i<documentCount;i++)
                     {
@@ -422,18 +424,17 @@ namespace Info_Ewidencja.Modules
                                 }
 
                                 XRect footerRect = new XRect(0, 0, pdfPage.Width.Value, pdfPage.Height.Value);
-                                XFont footerFont = new XFont("Arial", 10, XFontStyle.Regular, new XPdfFontOptions(true, true));
+                                XFont footerFont = new XFont("Arial", 10, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.Unicode));
                                 XBrush footerBrush = XBrushes.Black;
                                 XStringFormat footerFormat = XStringFormat.BottomCenter;
 
-                                footerFormat.FormatFlags = XStringFormatFlags.MeasureTrailingSpaces;
                                 footerFormat.Alignment = XStringAlignment.Center;
                                 footerFormat.LineAlignment = XLineAlignment.Far;
                             }
 
                         // The file is named after the document title, so two documents with the
                         // same title write to the same file.
-                        string fileName=path+String.Format("\\{0}.pdf",document.GetTitle());
+                        string fileName=Path.Combine(path, String.Format("{0}.pdf",document.GetTitle()));
                         pdfDocument.Save(fileName);
 
                         // The result is a semicolon-separated list with a trailing separator, for

@@ -197,7 +197,7 @@ namespace Info_Ewidencja.Modules {
            if (opisTrasyFiltr.EditValue != null) {
                // The route text is passed as a query parameter, so quotes or brackets typed by the
                // user are matched literally rather than parsed as criteria syntax.
-               DevExpress.Data.Filtering.CriteriaOperator coOperand2 = DevExpress.Data.Filtering.CriteriaOperator.Parse("Contains([Cel],(?))", new object[] { opisTrasyFiltr.EditValue });
+               DevExpress.Data.Filtering.CriteriaOperator coOperand2 = DevExpress.Data.Filtering.CriteriaOperator.Parse("Contains([OpisTrasy],(?))", new object[] { opisTrasyFiltr.EditValue });
                wyjazdy_view.ActiveFilterCriteria = coOperand2;
            }
         }
@@ -211,7 +211,7 @@ namespace Info_Ewidencja.Modules {
             miesiacEdit.SelectedIndex = -1;
             dataDoEdit.EditValue = null;
             dataOdEdit.EditValue = null;
-            opisTrasyFiltr.EditValue = string.Empty;
+            opisTrasyFiltr.EditValue = null;
         }
 
         protected override void Dispose(bool disposing) {

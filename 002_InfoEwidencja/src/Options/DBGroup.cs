@@ -72,9 +72,8 @@ namespace Info_Ewidencja.Options
                     // The live database file is overwritten in place.
                     File.Copy(source, destination, true);
 
-                    // Reopens the database after the copy; it receives the raw FolderData, which
-                    // may be empty, not the resolved folder.
-                    var instance = new InstanceDB(option.Options.FolderData);
+                    // Reopens the database after the copy, from the folder it was restored into.
+                    var instance = new InstanceDB(Path.GetDirectoryName(destination));
 
                     CommonDialogs.MessageBoxDone();
                 }

@@ -74,6 +74,7 @@ namespace WindowsApplication1
             {
                 LoadLicencja();
             }
+            if (close) return;
             //sprawdzanie czy są dostępne nowe aktualizacje            
           
             UpdateApp();
@@ -432,7 +433,7 @@ namespace WindowsApplication1
         {
             if (is_update)
             {
-                string update = Path.Combine(Application.StartupPath, "Update", "EPPSUpdate.exe");
+                string update = Path.Combine(Application.StartupPath, "updates", "EPPSUpdate.exe");
                 if (File.Exists(update))
                 {
                     Process proc = new Process();

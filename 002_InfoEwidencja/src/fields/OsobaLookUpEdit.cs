@@ -25,9 +25,9 @@ namespace Info_Ewidencja.fields
         {
             // The employee list is reloaded only when the dialog returns OK; a cancelled dialog
             // leaves the current DataSource untouched.
-            if (new Dialogs.DodajFirmeDialog { Edit = false }.ShowDialog() == DialogResult.OK)
+            if (new Dialogs.DodajPracownikaDialog { Edit = false }.ShowDialog() == DialogResult.OK)
             {
-                CommonDialogs.MessageBoxInfo("Dodano nową firmę");
+                CommonDialogs.MessageBoxInfo("Dodano nową osobę");
                 GetData();
             }
         }

@@ -69,7 +69,6 @@ namespace Info_Ewidencja.eDek2014.VAT26
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
     [System.SerializableAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://e-deklaracje.mf.gov.pl/Repozytorium/Definicje/1-1/")]
     public enum DeklaracjaPouczenie {
         

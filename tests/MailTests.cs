@@ -1,0 +1,109 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Info_Ewidencja.Dialogs;
+using Xunit;
+
+namespace Tests
+{
+    public class MailTests
+    {
+        static readonly string folder = Path.Combine(Path.GetTempPath(), "h7mail_" + Guid.NewGuid().ToString("N"));
+
+        // Points the program's SMTP settings at 127.0.0.1 and the given port.
+        static void Serwer(int port)
+        {
+            Type typ = typeof(BaseForm).Assembly.GetType("Info_Ewidencja.Properties.Settings");
+            object ustawienia = typ.GetProperty("Default").GetValue(null, null);
+            typ.GetProperty("SmtpHost").SetValue(ustawienia, "127.0.0.1", null);
+            typ.GetProperty("SmtpPort").SetValue(ustawienia, port, null);
+        }
+
+        static int WolnyPort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static string Launcher([CallerFilePath] string zrodlo = "") { return Path.Combine(Path.GetDirectoryName(zrodlo), "aiosmtpd_mono.py"); }
+
+        static bool Slucha(int port)
+        {
+            try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; }
+        }
+
+        static Process Uruchom(string plik, string argumenty)
+        {
+            Process p = Process.Start(new ProcessStartInfo(plik, argumenty) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            p.OutputDataReceived += (s, e) => { };
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            return p;
+        }
+
+        static SendMailDialog Wiadomosc(string temat, string email, string tresc)
+        {
+            SendMailDialog dialog = new SendMailDialog();
+            Dialogi.Pole<TextEdit>(dialog, "subjectEdit").Text = temat;
+            Dialogi.Pole<TextEdit>(dialog, "emailEdit").Text = email;
+            Dialogi.Pole<TextEdit>(dialog, "bodyEdit").Text = tresc;
+            using (new Okna()) Dialogi.Ok(dialog);
+            return dialog;
+        }
+
+        [Fact]
+        public void Wiadomosc_OdebranaPrzezSerwer()
+        {
+            Directory.CreateDirectory(folder);
+            Uruchom("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=127.0.0.1 -keyout " + folder + "/key.pem -out " + folder + "/cert.pem").WaitForExit();
+            int port = WolnyPort();
+            Process serwer = Uruchom("/usr/bin/python3", "-W ignore " + Launcher() + " -n -l 127.0.0.1:" + port
+                + " --tlscert " + folder + "/cert.pem --tlskey " + folder + "/key.pem -c aiosmtpd.handlers.Mailbox " + folder + "/mail");
+            RemoteCertificateValidationCallback zaufaj = (s, c, ch, b) => true;
+            ServicePointManager.ServerCertificateValidationCallback += zaufaj;
+            try
+            {
+                for (int i = 0; i < 100 && !Slucha(port); i++) Thread.Sleep(100);
+                Serwer(port);
+                Assert.Equal(DialogResult.OK, Wiadomosc("Pytanie o program", "jan@example.com", "Tresc wiadomosci").DialogResult);
+
+                string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(folder + "/mail/new")));
+                Assert.Contains("Subject: Pytanie o program, Od: jan@example.com", mail);
+                Assert.EndsWith("\n\nTresc wiadomosci", mail.Replace("\r", "").TrimEnd());
+            }
+            finally
+            {
+                ServicePointManager.ServerCertificateValidationCallback -= zaufaj;
+                serwer.Kill();
+            }
+        }
+
+        [Fact]
+        public void BlednyAdres_OdrzuconyPrzedWyslaniem()
+        {
+            TcpListener serwer = new TcpListener(IPAddress.Loopback, 0);
+            serwer.Start();
+            try
+            {
+                Serwer(((IPEndPoint)serwer.LocalEndpoint).Port);
+                Assert.NotEqual(DialogResult.OK, Wiadomosc("Temat", "jan.example.com", "Tresc").DialogResult);
+                Assert.False(serwer.Pending());
+            }
+            finally
+            {
+                serwer.Stop();
+            }
+        }
+    }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Belvator.DataBase;
+using DevExpress.XtraEditors;
+using Info_Ewidencja.Dialogs;
+using WindowsApplication1;
+using Xunit;
+using AppSettings = Info_Ewidencja.Settings.Settings;
+
+namespace Tests
+{
+    public class StartTests
+    {
+        const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // Runs the action; every message box it opens is closed and its text collected.
+        static List<string> Komunikaty(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add((string)f.GetType().GetField("msgbox_text", Priv).GetValue(f));
+                        f.Close();
+                    }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+            return texts;
+        }
+
+        static T Pole<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static void Ok(Form dlg)
+        {
+            dlg.GetType().GetMethod("OkClick", Priv).Invoke(dlg, null);
+        }
+
+        // A fresh database in a new folder, brought up to date by MainForm's own SprawdzWersjeDB.
+        static List<string> NowaBaza(out string folder)
+        {
+            folder = Path.Combine(Path.GetTempPath(), "start_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            new InstanceDB(folder);
+            object main = FormatterServices.GetUninitializedObject(typeof(MainForm));
+            return Komunikaty(() => typeof(MainForm).GetMethod("SprawdzWersjeDB", Priv).Invoke(main, null));
+        }
+
+        static LoginDialog Logowanie(bool zablokowany)
+        {
+            NowaBaza(out _);
+            InstanceDB.DataBaseEPPS.InsertFirma(new Firmy { Nazwa = "Firma testowa", NIP = "1234563218" });
+            Users admin = InstanceDB.DataBaseEPPS.GetUsers()[0];
+            admin.IsLocked = zablokowany;
+            InstanceDB.DataBaseEPPS.UpdateUser(admin);
+            AppSettings.LoginUser = null;
+            AppSettings.DefaultFirma = null;
+            var dlg = new LoginDialog();
+            Pole<LookUpEdit>(dlg, "loginEdit").EditValue = "admin";
+            Pole<TextBox>(dlg, "passwordEdit").Text = "admin";
+            return dlg;
+        }
+
+        [Fact]
+        public void VersionScripts_BuildFreshDatabaseFile()
+        {
+            string folder;
+            List<string> msgs = NowaBaza(out folder);
+            Assert.True(File.Exists(Path.Combine(folder, "InfoEwidencjaDB.db")));
+            Assert.Equal("1", InstanceDB.DataBaseEPPS.GetWartoscByNazwa("Version").Wartosc);
+            Assert.Contains(InstanceDB.DataBaseEPPS.GetUsers(), u => u.Login == "admin");
+            Assert.Equal(new[] { "Baza danych została zaktualizowana do najnowszej wersji" }, msgs);
+        }
+
+        [Fact]
+        public void LicenceDialog_EmptyKeyField_IsMarked()
+        {
+            var dlg = new LoadLicenseDialog();
+            Pole<TextEdit>(dlg, "nipInput").Text = "1234563218";
+            Assert.False(dlg.ValidateData());
+            var provider = (DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider)typeof(BaseForm).GetField("errorProvider", Priv).GetValue(dlg);
+            Assert.Equal("Wpisz klucz licencyjny", provider.GetError(Pole<TextEdit>(dlg, "key1")));
+        }
+
+        [Fact]
+        public void LicenceDialog_FullKey_IsRefused()
+        {
+            var dlg = new LoadLicenseDialog();
+            Pole<TextEdit>(dlg, "nipInput").Text = "1234563218";
+            foreach (string key in new[] { "key1", "key2", "key3", "key4", "key5" })
+                foreach (char c in "ABCD")
+                    Pole<TextEdit>(dlg, key).Text += c;   // one character at a time, as typed
+            List<string> msgs = Komunikaty(() => Ok(dlg));
+            Assert.Equal(new[] { "Wprowadzony niepoprawny klucz licencyjny" }, msgs);
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+        }
+
+        [Fact]
+        public void Login_SetsUserAndCompany()
+        {
+            LoginDialog dlg = Logowanie(false);
+            Assert.Empty(Komunikaty(() => Ok(dlg)));
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            Assert.Equal("admin", AppSettings.LoginUser.Login);
+            Assert.Equal("Firma testowa", AppSettings.DefaultFirma.Nazwa);
+        }
+
+        [Fact]
+        public void Login_LockedUser_IsRefused()
+        {
+            LoginDialog dlg = Logowanie(true);
+            List<string> msgs = Komunikaty(() => Ok(dlg));
+            Assert.Equal(new[] { "Konto użytkownika admin jest zablokowane" }, msgs);
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+            Assert.Null(AppSettings.LoginUser);
+        }
+
+        [Fact]
+        public void UpdateCheck_NewerVersion_IsDownloadedAndFoundByStartUpdate()
+        {
+            byte[] setup = Encoding.ASCII.GetBytes("setup");
+            var server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:8089/");   // Updates_URL
+            server.Start();
+            new Thread(() =>
+            {
+                while (server.IsListening)
+                {
+                    HttpListenerContext ctx;
+                    try { ctx = server.GetContext(); } catch { return; }
+                    byte[] body = ctx.Request.Url.AbsolutePath.EndsWith("EPPSUpdate.txt") ? Encoding.ASCII.GetBytes("999.0.0") : setup;
+                    ctx.Response.ContentLength64 = body.Length;
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    ctx.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            string target = Path.Combine(Application.StartupPath, "updates", "EPPSUpdate.exe");
+            if (File.Exists(target)) File.Delete(target);
+            try
+            {
+                var main = new MainForm();
+                List<string> msgs = Komunikaty(() => typeof(MainForm).GetMethod("UpdateApp", Priv).Invoke(main, null));
+                Assert.Equal(new[] { "Dostępna jest nowsza wersja programu.\nPo kliknięciu \"OK\" rozpocznie się jej pobieranie" }, msgs);
+                Assert.Equal(setup, File.ReadAllBytes(target));
+                // StartUpdate finds the download: it tries to start it (the stand-in file is no program) instead of "Brak pliku aktualizacji".
+                Assert.Empty(Komunikaty(() => { try { main.StartUpdate(); } catch (System.ComponentModel.Win32Exception) { } }));
+            }
+            finally { server.Stop(); }
+        }
+    }
+}
