@@ -45,8 +45,9 @@ namespace Tests
 
             SendEdeklaracje dlg = new SendEdeklaracje(docs) { Zestaw = zestaw };
             dlg.Controls.Find("txtKwota", true)[0].Text = "1000";
+            Form[] otwarte = Application.OpenForms.Cast<Form>().ToArray();
             Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != dlg && f.Visible).ToList()) f.Close(); };
+            timer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != dlg && f.Visible && !otwarte.Contains(f)).ToList()) f.Close(); };
             timer.Start();
             try { typeof(SendEdeklaracje).GetMethod("OkClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null); }
             finally { timer.Dispose(); }

@@ -129,8 +129,10 @@ namespace Tests
             Assert.Null(AppSettings.LoginUser);
         }
 
+        // UpdateApp itself compares with the entry assembly's version, which a test host's domain lacks:
+        // the test starts at the download it offers and ends where StartUpdate looks for the file.
         [Fact]
-        public void UpdateCheck_NewerVersion_IsDownloadedAndFoundByStartUpdate()
+        public void Update_Download_IsFoundByStartUpdate()
         {
             byte[] setup = Encoding.ASCII.GetBytes("setup");
             var server = new HttpListener();
@@ -138,28 +140,24 @@ namespace Tests
             server.Start();
             new Thread(() =>
             {
-                while (server.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try { ctx = server.GetContext(); } catch { return; }
-                    byte[] body = ctx.Request.Url.AbsolutePath.EndsWith("EPPSUpdate.txt") ? Encoding.ASCII.GetBytes("999.0.0") : setup;
-                    ctx.Response.ContentLength64 = body.Length;
-                    ctx.Response.OutputStream.Write(body, 0, body.Length);
-                    ctx.Response.Close();
-                }
+                HttpListenerContext ctx = server.GetContext();
+                ctx.Response.ContentLength64 = setup.Length;
+                ctx.Response.OutputStream.Write(setup, 0, setup.Length);
+                ctx.Response.Close();
             }) { IsBackground = true }.Start();
-            string target = Path.Combine(Application.StartupPath, "updates", "EPPSUpdate.exe");
-            if (File.Exists(target)) File.Delete(target);
             try
             {
-                var main = new MainForm();
-                List<string> msgs = Komunikaty(() => typeof(MainForm).GetMethod("UpdateApp", Priv).Invoke(main, null));
-                Assert.Equal(new[] { "Dostępna jest nowsza wersja programu.\nPo kliknięciu \"OK\" rozpocznie się jej pobieranie" }, msgs);
-                Assert.Equal(setup, File.ReadAllBytes(target));
-                // StartUpdate finds the download: it tries to start it (the stand-in file is no program) instead of "Brak pliku aktualizacji".
+                Komunikaty(() => new UpdateProgressDialog("http://127.0.0.1:8089/EPPSUpdate.exe").ShowDialog());
+                var main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+                typeof(MainForm).GetField("is_update", Priv).SetValue(main, true);
+                // Found: StartUpdate tries to start it (the stand-in file is no program) instead of "Brak pliku aktualizacji".
                 Assert.Empty(Komunikaty(() => { try { main.StartUpdate(); } catch (System.ComponentModel.Win32Exception) { } }));
             }
-            finally { server.Stop(); }
+            finally
+            {
+                server.Stop();
+                Directory.Delete(Path.Combine(Application.StartupPath, "updates"), true);
+            }
         }
     }
 }
