@@ -4,6 +4,9 @@ using System.Runtime.CompilerServices;
 using Belvator.DataBase;
 using Xunit;
 
+// The program keeps its database and login in statics: the test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class DataBaseTests

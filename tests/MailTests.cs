@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Tests
 {
+    // The program keeps its database and login in statics (InstanceDB, Settings): one collection, run in turn.
     public class MailTests
     {
         static readonly string folder = Path.Combine(Path.GetTempPath(), "h7mail_" + Guid.NewGuid().ToString("N"));

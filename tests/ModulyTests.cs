@@ -7,6 +7,7 @@ using Xunit;
 
 namespace Tests
 {
+    // The program keeps its database and login in statics (InstanceDB, Settings): one collection, run in turn.
     public class ModulyTests
     {
         readonly Pojazdy pojazd;

@@ -11,9 +11,6 @@ using Info_Ewidencja.Dialogs;
 using Info_Ewidencja.Options;
 using Xunit;
 
-// The program keeps its database and login in statics (InstanceDB, Settings): tests must not overlap.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     // Drives the program's dialogs: private fields and handlers by name; message boxes and file
@@ -109,6 +106,7 @@ namespace Tests
         public void Dispose() { timer.Dispose(); }
     }
 
+    // The program keeps its database and login in statics (InstanceDB, Settings): one collection, run in turn.
     public class UstawieniaTests
     {
         readonly string folder = Dialogi.NowaBaza();

@@ -38,6 +38,7 @@ namespace O2S.Components.PDFRender4NET
             using (Image img = Image.FromFile(png))
             {
                 Bitmap bmp = new Bitmap(img);
+                bmp.SetResolution((float)dpi, (float)dpi);
                 File.Delete(png);
                 return bmp;
             }

@@ -128,6 +128,12 @@ namespace Info_Ewidencja.Dialogs
             this.numDo.Size = new Size(45, 21);
             grpStrony.Controls.Add(this.numOd);
             grpStrony.Controls.Add(this.numDo);
+            this.numOd.BringToFront();
+            Label label2 = new Label();
+            label2.Text = "do";
+            label2.Location = new Point(111, 46);
+            label2.Size = new Size(18, 15);
+            grpStrony.Controls.Add(label2);
             this.rbParzyste = Radio(grpStrony, "Tylko parzyste", 72, false);
             this.rbNieparzyste = Radio(grpStrony, "Tylko nieparzyste", 97, false);
 

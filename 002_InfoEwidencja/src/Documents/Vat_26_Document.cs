@@ -35,18 +35,18 @@ namespace Info_Ewidencja.Documents
             m_pages.Add(p1);
             m_pages.Add(p2);
 
-            p1.AddNipPeselField("1", new RectangleF(15, 20, 90, 10));
-            p1.AddTextField("4", new RectangleF(250, 20, 20, 10), @"^[0-9]{1,2}$");
-            p1.AddUSTextField("5", new RectangleF(15, 40, 180, 10));
-            p1.AddCheckedField("6", new RectangleF(15, 60, 8, 8));
-            p1.AddCheckedField("7", new RectangleF(80, 60, 8, 8));
-            p1.AddCheckedField("8.1", new RectangleF(15, 78, 8, 8));
-            p1.AddCheckedField("8.2", new RectangleF(80, 78, 8, 8));
-            p1.AddTextField("9", new RectangleF(15, 94, 277, 10), 120);
+            p1.AddNipPeselField("1", new RectangleF(27, 36, 160, 18));
+            p1.AddTextField("4", new RectangleF(444, 36, 36, 18), @"^[0-9]{1,2}$");
+            p1.AddUSTextField("5", new RectangleF(27, 71, 320, 18));
+            p1.AddCheckedField("6", new RectangleF(27, 107, 14, 14));
+            p1.AddCheckedField("7", new RectangleF(142, 107, 14, 14));
+            p1.AddCheckedField("8.1", new RectangleF(27, 139, 14, 14));
+            p1.AddCheckedField("8.2", new RectangleF(142, 139, 14, 14));
+            p1.AddTextField("9", new RectangleF(27, 167, 492, 18), 120);
             for (int i = 1; i <= 9; i++)
-                AddWiersz(i <= 5 ? p1 : p2, i, i <= 5 ? 120 + (i - 1) * 18 : 20 + (i - 6) * 18);
-            p2.AddTextField("13", new RectangleF(15, 110, 90, 10), @"^[0-9 +()-]{0,20}$");
-            p2.AddTextField("14", new RectangleF(120, 110, 50, 10), Data);
+                AddWiersz(i <= 5 ? p1 : p2, i, i <= 5 ? 213 + (i - 1) * 32 : 36 + (i - 6) * 32);
+            p2.AddTextField("13", new RectangleF(27, 196, 160, 18), @"^[0-9 +()-]{0,20}$");
+            p2.AddTextField("14", new RectangleF(213, 196, 89, 18), Data);
 
             GetField("14").ValidationErrorMessage = "Wpisz datę w postaci dd-MM-yyyy";
             AddUrzedySkarboweButton("5");
@@ -57,13 +57,13 @@ namespace Info_Ewidencja.Documents
         /// </summary>
         private void AddWiersz(Page p, int nr, float y)
         {
-            float[] x = { 15, 72, 114, 156, 198, 230, 262 };
-            float[] w = { 55, 40, 40, 40, 30, 30, 30 };
+            float[] x = { 27, 125, 190, 290, 352, 409, 466 };
+            float[] w = { 95, 62, 97, 59, 53, 53, 53 };
             string[] kolumny = { "b", "c", "d", "e", "f", "g", "h" };
             for (int k = 0; k < kolumny.Length; k++)
             {
                 string name = string.Format("w{0}{1}", nr, kolumny[k]);
-                RectangleF r = new RectangleF(x[k], y, w[k], 9);
+                RectangleF r = new RectangleF(x[k], y, w[k], 16);
                 if (k < 4)
                     p.AddTextField(name, r, 40);
                 else

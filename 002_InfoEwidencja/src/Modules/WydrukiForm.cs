@@ -177,6 +177,11 @@ namespace Info_Ewidencja.Modules
         {
             Info_Ewidencja.Components.Page page = m_printPages[m_currentPageIndex];
             ev.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+            // Units stay hundredths of an inch (points scaled by 0.72): Mono's printer graphics
+            // places text in points whatever the page unit, and in Display clips it all away.
+            // It also keeps one Graphics for all pages, so the transform is set, not multiplied.
+            ev.Graphics.PageUnit = GraphicsUnit.Point;
+            ev.Graphics.Transform = new Matrix(0.72f, 0, 0, 0.72f, 0, 0);
 
             string vat26PathPdf = Path.Combine(Application.StartupPath, "pdf", page.PdfName);
 
@@ -224,8 +229,9 @@ namespace Info_Ewidencja.Modules
             m_currentPageIndex++;
             // ToPage is 1-based, so comparing it with the already incremented 0-based index stops
             // after page ToPage. For example, with ToPage 4, printing index 3 raises the index to
-            // 4 and printing ends.
-            ev.HasMorePages = m_currentPageIndex < ev.PageSettings.PrinterSettings.ToPage;
+            // 4 and printing ends. A page the even/odd choice skips counts as printed.
+            int next = m_currentPageIndex + ((tylkoParzyste && m_currentPageIndex % 2 == 0) || (tylkoNieparzyste && m_currentPageIndex % 2 != 0) ? 1 : 0);
+            ev.HasMorePages = next < ev.PageSettings.PrinterSettings.ToPage;
         }
 
         private void printDocument_QueryPageSettings(object sender, QueryPageSettingsEventArgs e)

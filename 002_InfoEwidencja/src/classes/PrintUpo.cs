@@ -84,7 +84,11 @@ namespace Info_Ewidencja.classes
             pdfFile.SerialNumber = @"YOUR-PDFRENDER-SERIAL-NUMBER";
             Image bmp = pdfFile.GetPageImage(0, 200);
             Font font = new Font("Arial", 12f, GraphicsUnit.Pixel);
-            e.Graphics.DrawImage(bmp, new Point(0, 0));
+            // Hundredths of an inch as points scaled by 0.72: Mono's printer graphics places text
+            // in points whatever the page unit, and draws an image pixel per unit unless sized.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            e.Graphics.ScaleTransform(0.72f, 0.72f);
+            e.Graphics.DrawImage(bmp, new RectangleF(0, 0, bmp.Width * 100f / bmp.HorizontalResolution, bmp.Height * 100f / bmp.VerticalResolution));
             // Numer referencyjny
             e.Graphics.DrawString(NumerReferencyjny, font, Brushes.Black, new PointF(90, 294));
             // Data Złożenia
