@@ -8,6 +8,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
 using Info_Ewidencja.Dialogs;
 using Xunit;
 
@@ -98,7 +99,9 @@ namespace Tests
             try
             {
                 Serwer(((IPEndPoint)serwer.LocalEndpoint).Port);
-                Assert.NotEqual(DialogResult.OK, Wiadomosc("Temat", "jan.example.com", "Tresc").DialogResult);
+                SendMailDialog dialog = Wiadomosc("Temat", "jan.example.com", "Tresc");
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal("Błędny adres e-mail", Dialogi.Pole<DXErrorProvider>(dialog, "errorProvider").GetError(Dialogi.Pole<TextEdit>(dialog, "emailEdit")));
                 Assert.False(serwer.Pending());
             }
             finally

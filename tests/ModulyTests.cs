@@ -2,7 +2,10 @@ using System;
 using System.Windows.Forms;
 using Belvator.DataBase;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Info_Ewidencja.Dialogs;
+using Info_Ewidencja.Modules;
 using Xunit;
 
 namespace Tests
@@ -64,6 +67,107 @@ namespace Tests
                 Assert.Equal(new[] { "Istnieje już stan licznika za podany okres." }, okna.Teksty);
             }
             Assert.Equal(1050, Assert.Single(InstanceDB.DataBaseEPPS.GetStanLicznikaByPojazd(pojazd)).Stan);
+        }
+
+        // Selects the grid row whose first cell holds tekst; returns the number of rows shown.
+        static int Zaznacz(Form okno, string grid, object tekst)
+        {
+            DataGridView t = Dialogi.Pole<DataGridView>(Dialogi.Pole<GridControl>(okno, grid), "Table");
+            foreach (DataGridViewRow r in t.Rows) r.Selected = Equals(r.Cells[0].Value, tekst);
+            return t.Rows.Count;
+        }
+
+        [Fact]
+        public void Firmy_DodanaPoprawionaUsunietaAleNieZalogowana()
+        {
+            FirmyForms modul = new FirmyForms();
+            modul.Show();
+            modul.GetData();
+            WyjazdyTests.ZOknami(() => Dialogi.Wywolaj(modul, "OnAdd"), f =>
+            {
+                Dialogi.Pole<TextEdit>(f, "nazwaEdit").Text = "Handel Nowak";
+                Dialogi.Pole<TextEdit>(f, "nipEdit").Text = "5260001246";
+                Dialogi.Ok((BaseForm)f);
+            }, f => f.Close());
+            Assert.Equal(2, Zaznacz(modul, "firmy_grid", "Handel Nowak"));
+            WyjazdyTests.ZOknami(() => Dialogi.Wywolaj(modul, "OnEdit"), f =>
+            {
+                Dialogi.Pole<TextEdit>(f, "telefonEdit").Text = "22 111 22 33";
+                Dialogi.Ok((BaseForm)f);
+            }, f => f.Close());
+            Assert.Equal("22 111 22 33", InstanceDB.DataBaseEPPS.GetFirmy().Find(x => x.Nazwa == "Handel Nowak").Telefon);
+
+            using (Okna okna = new Okna(DialogResult.Yes))
+            {
+                foreach (string nazwa in new[] { "Firma testowa", "Handel Nowak" })
+                {
+                    Zaznacz(modul, "firmy_grid", nazwa);
+                    Dialogi.Wywolaj(modul, "OnDelete");
+                }
+                Assert.Equal(new[] { "Nie można usunąć firmy na której jesteś zalogowany", "Czy na pewno usunąć firmę?", "Usunięto firmę." }, okna.Teksty);
+            }
+            Assert.Equal(1, Zaznacz(modul, "firmy_grid", null));
+        }
+
+        [Fact]
+        public void Pracownik_DodanyIUsunietyWModule()
+        {
+            PracownicyForm modul = new PracownicyForm();
+            modul.Show();
+            modul.GetData();
+            WyjazdyTests.ZOknami(() => Dialogi.Wywolaj(modul, "OnAdd"), f =>
+            {
+                Dialogi.Pole<TextEdit>(f, "nazwiskoEdit").Text = "Nowak";
+                Dialogi.Pole<TextEdit>(f, "imie1Edit").Text = "Anna";
+                Dialogi.Pole<TextEdit>(f, "peselEdit").Text = "44051401359";
+                Dialogi.Ok((BaseForm)f);
+            }, f => f.Close());
+            Assert.Equal(2, Zaznacz(modul, "pracownicy_grid", "Nowak"));
+            using (new Okna()) Dialogi.Wywolaj(modul, "OnDelete");
+            Assert.Equal(1, Zaznacz(modul, "pracownicy_grid", null));
+            Assert.Equal("Kowalski", Assert.Single(InstanceDB.DataBaseEPPS.GetPracownicyByFirma(pojazd.Firma)).Nazwisko);
+        }
+
+        [Fact]
+        public void Pojazd_DodanyZTypemSilnikaIUsunietyWModule()
+        {
+            PojazdyForm modul = new PojazdyForm();
+            modul.Show();
+            modul.GetData();
+            WyjazdyTests.ZOknami(() => Dialogi.Wywolaj(modul, "OnAdd"), f =>
+            {
+                Dialogi.Pole<TextEdit>(f, "markaEdit").Text = "Skoda";
+                Dialogi.Pole<TextEdit>(f, "modelEdit").Text = "Octavia";
+                Dialogi.Pole<TextEdit>(f, "rok_produkcjiEdit").Text = "2018";
+                Dialogi.Pole<DateEdit>(f, "d_nabyciaEdit").EditValue = new DateTime(2022, 5, 10);
+                Dialogi.Pole<TextEdit>(f, "licznik_startEdit").Text = "50000";
+                Dialogi.Pole<LookUpEdit>(f, "typ_silnikaEdit").EditValue = InstanceDB.DataBaseEPPS.GetTypySilnikow()[1].ID;
+                Dialogi.Ok((BaseForm)f);
+            }, f => f.Close());
+            Assert.Equal(2, Zaznacz(modul, "pojazdy_grid", "Skoda"));
+            Assert.Equal(InstanceDB.DataBaseEPPS.GetTypySilnikow()[1].Nazwa, InstanceDB.DataBaseEPPS.GetPojazdyByFirma(pojazd.Firma).Find(p => p.Marka == "Skoda").TypSilnika.Nazwa);
+            using (new Okna(DialogResult.Yes)) Dialogi.Wywolaj(modul, "OnDelete");
+            Assert.Equal(1, Zaznacz(modul, "pojazdy_grid", null));
+        }
+
+        [Fact]
+        public void StanLicznika_PoprawionyZListyDwuklikiem()
+        {
+            InstanceDB.DataBaseEPPS.InsertStanLicz(new StanyLicznikow { Pojazd = pojazd, Miesiac = 1, Rok = 2024, Stan = 1050 });
+            InstanceDB.DataBaseEPPS.InsertStanLicz(new StanyLicznikow { Pojazd = pojazd, Miesiac = 2, Rok = 2024, Stan = 1040 });
+            ListaStanowLiczDialog lista = new ListaStanowLiczDialog(pojazd);
+            lista.Show();
+            DataGridView t = Dialogi.Pole<DataGridView>(Dialogi.Pole<GridControl>(lista, "stany_grid"), "Table");
+            t.Rows[0].Selected = false;
+            t.Rows[1].Selected = true;
+            WyjazdyTests.ZOknami(() => Dialogi.Wywolaj(lista, "stany_view_RowClick", null, new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), 1)), f =>
+            {
+                Assert.Equal("1040", Dialogi.Pole<TextEdit>(f, "stan_liczEdit").Text);
+                Dialogi.Pole<TextEdit>(f, "stan_liczEdit").Text = "1050";
+                Dialogi.Ok((BaseForm)f);
+            });
+            Assert.Equal(1050, t.Rows[1].Cells[2].Value);
+            Assert.Equal(new[] { 1050, 1050 }, InstanceDB.DataBaseEPPS.GetStanLicznikaByPojazd(pojazd).ConvertAll(s => s.Stan));
         }
 
         [Fact]

@@ -60,7 +60,7 @@ namespace Tests
         static void Ok(Form f) { Pole<Button>(f, "okButton").PerformClick(); }
 
         /// <summary>Runs akcja; each form it opens modally (dialogs, message boxes) goes in turn to the next krok.</summary>
-        static void ZOknami(Action akcja, params Action<Form>[] kroki)
+        internal static void ZOknami(Action akcja, params Action<Form>[] kroki)
         {
             var znane = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int i = 0;

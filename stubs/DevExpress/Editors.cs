@@ -494,14 +494,26 @@ namespace DevExpress.XtraEditors
             e.DrawBackground();
             Brush b = new SolidBrush(e.ForeColor);
             if (e.Index < 0) { if (!Combo.DroppedDown) e.Graphics.DrawString(Properties.NullText ?? Localizer.Active.GetLocalizedString(StringId.LookUpEditValueIsNull), e.Font, Brushes.Gray, e.Bounds); }
-            else if ((e.State & DrawItemState.ComboBoxEdit) != 0 || Properties.Columns.Count == 0) e.Graphics.DrawString(DisplayOf(rows[e.Index]), e.Font, b, e.Bounds);
+            else if ((e.State & DrawItemState.ComboBoxEdit) != 0 || Pola(rows[e.Index]).Count == 0) e.Graphics.DrawString(DisplayOf(rows[e.Index]), e.Font, b, e.Bounds);
             else
             {
-                int w = e.Bounds.Width / Properties.Columns.Count;
-                for (int i = 0; i < Properties.Columns.Count; i++)
-                    e.Graphics.DrawString(Convert.ToString(DevExpress.Data.FieldReader.GetValue(rows[e.Index], Properties.Columns[i].FieldName)), e.Font, b, new RectangleF(e.Bounds.X + i * w, e.Bounds.Y, w, e.Bounds.Height));
+                List<string> pola = Pola(rows[e.Index]);
+                int w = e.Bounds.Width / pola.Count;
+                for (int i = 0; i < pola.Count; i++)
+                    e.Graphics.DrawString(Convert.ToString(DevExpress.Data.FieldReader.GetValue(rows[e.Index], pola[i])), e.Font, b, new RectangleF(e.Bounds.X + i * w, e.Bounds.Y, w, e.Bounds.Height));
             }
             b.Dispose();
+        }
+
+        // The listed columns; with none and no DisplayMember, as DevExpress does, one for each simple public property of the row.
+        List<string> Pola(object row)
+        {
+            var l = new List<string>();
+            foreach (LookUpColumnInfo c in Properties.Columns) l.Add(c.FieldName);
+            if (l.Count == 0 && string.IsNullOrEmpty(Properties.DisplayMember) && !(row is string) && !row.GetType().IsPrimitive)
+                foreach (var p in row.GetType().GetProperties())
+                    if (p.PropertyType == typeof(string) || p.PropertyType.IsPrimitive || p.PropertyType.IsEnum || p.PropertyType == typeof(DateTime)) l.Add(p.Name);
+            return l;
         }
 
         protected override void ApplyProperties()

@@ -296,6 +296,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.ColumnIndex < 0) return;
             if (e.Value == null && shownColumns[e.ColumnIndex].ColumnEdit is RepositoryItemPictureEdit) { e.Value = new Bitmap(1, 1); e.FormattingApplied = true; }
+            if (e.Value is DateTime n && shownColumns[e.ColumnIndex].ColumnEdit is RepositoryItemDateEdit de && n == de.NullDate) { e.Value = ""; e.FormattingApplied = true; return; }
             if (e.Value is DateTime d && string.IsNullOrEmpty(shownColumns[e.ColumnIndex].DisplayFormat.FormatString)) { e.Value = d.ToShortDateString(); e.FormattingApplied = true; }
         }
 

@@ -60,14 +60,15 @@ namespace Info_Ewidencja.Dialogs
             ResumeLayout(false);
         }
 
+        // Znaczniki błędów czyszczone przed OkClick: te ustawione przez klasę pochodną zostają widoczne.
         private void okButton_Click(object sender, EventArgs e)
         {
+            errorProvider.ClearErrors();
             OkClick();
         }
 
         protected virtual void OkClick()
         {
-            errorProvider.ClearErrors();
         }
 
         protected void CreateExtraButton(string text, int width, EventHandler click)
