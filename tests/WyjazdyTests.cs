@@ -187,6 +187,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ZestawienieKwartalneMaStanLicznikaOstatniegoMiesiaca()
+        {
+            InstanceDB.DataBaseEPPS.InsertStanLicz(new StanyLicznikow { Pojazd = pojazd, Miesiac = 11, Rok = 2024, Stan = 10584 });
+            InstanceDB.DataBaseEPPS.InsertStanLicz(new StanyLicznikow { Pojazd = pojazd, Miesiac = 12, Rok = 2024, Stan = 10734 });
+
+            var modul = new ZestawieniaModule(2024, 4, pojazd, 1);
+            var ribbon = Pole<DevExpress.XtraBars.Ribbon.RibbonControl>(modul, "ribbonControl1");
+            string naglowek = null;
+            ZOknami(() => ribbon.Items.First(i => i.Caption == "Drukuj").PerformClick(), f =>
+            {
+                naglowek = string.Join("\n", Pole<ReportViewer>(f, "zest_report").Controls[0].Controls.OfType<Label>().Select(l => l.Text));
+                f.Close();
+            });
+            Assert.Contains("Stan licznika na koniec okresu rozliczeniowego: 10734", naglowek);
+        }
+
+        [Fact]
         public void KalkulatorOdleglosciLiczyZnaneMiejscowosciIOdrzucaNieznane()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);

@@ -78,8 +78,8 @@ namespace Info_Ewidencja.Modules
              }
              else
              {
-                 // For a quarter, the readings of its three months are summed, for example 100 +
-                 // 200 + 300 gives 600.
+                 // For a quarter, the reading of its last month is kept, as a reading is where the
+                 // odometer stands: 100, 200 and 300 give 300.
                  stan_licznika = 0;
                  switch (okres)
                  {
@@ -88,7 +88,7 @@ namespace Info_Ewidencja.Modules
                          okres_do = new DateTime(rok, 3, 31);
                          for (int i = 1; i <= 3; i++)
                          {
-                             stan_licznika += InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
+                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
                          }
                          break;
                      case 2:
@@ -96,7 +96,7 @@ namespace Info_Ewidencja.Modules
                          okres_do = new DateTime(rok, 6, 30);
                          for (int i = 4; i <= 6; i++)
                          {
-                             stan_licznika += InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
+                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
                          }
                          break;
                      case 3:
@@ -104,7 +104,7 @@ namespace Info_Ewidencja.Modules
                          okres_do = new DateTime(rok, 9, 30);
                          for (int i = 7; i <= 9; i++)
                          {
-                             stan_licznika += InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
+                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
                          }
                          break;
                      case 4:
@@ -112,7 +112,7 @@ namespace Info_Ewidencja.Modules
                          okres_do = new DateTime(rok, 12, 31);
                          for (int i = 10; i <= 12; i++)
                          {
-                             stan_licznika += InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
+                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
                          }
                          break;
                  }
@@ -157,7 +157,7 @@ namespace Info_Ewidencja.Modules
 
         private void drukuj_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // Passes the period, the total kilometres and the summed reading computed above.
+            // Passes the period, the total kilometres and the end reading computed above.
             Dialogs.ShowZestawienieDialog zestawienie = new Dialogs.ShowZestawienieDialog(pojazd, okres_od, okres_do, przejechane_km, stan_licznika, raport_lista);
             zestawienie.ShowDialog();
         }

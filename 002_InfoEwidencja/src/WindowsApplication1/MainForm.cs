@@ -78,6 +78,7 @@ namespace WindowsApplication1
             //sprawdzanie czy są dostępne nowe aktualizacje            
           
             UpdateApp();
+            if (close) return;
             System.Threading.Thread.Sleep(1000);
             ZalogujDoAplikacji();            
         }
