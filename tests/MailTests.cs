@@ -19,13 +19,11 @@ namespace Tests
     {
         static readonly string folder = Path.Combine(Path.GetTempPath(), "h7mail_" + Guid.NewGuid().ToString("N"));
 
-        // Points the program's SMTP settings at 127.0.0.1 and the given port.
+        // Points the program's SMTP port setting (its host is 127.0.0.1) at the given port.
         static void Serwer(int port)
         {
-            Type typ = typeof(BaseForm).Assembly.GetType("Info_Ewidencja.Properties.Settings");
-            object ustawienia = typ.GetProperty("Default").GetValue(null, null);
-            typ.GetProperty("SmtpHost").SetValue(ustawienia, "127.0.0.1", null);
-            typ.GetProperty("SmtpPort").SetValue(ustawienia, port, null);
+            object ustawienia = typeof(BaseForm).Assembly.GetType("Info_Ewidencja.Properties.Settings").GetProperty("Default").GetValue(null, null);
+            ustawienia.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(ustawienia, port, new object[] { "SmtpPort" });
         }
 
         static int WolnyPort()

@@ -101,6 +101,7 @@ namespace DevExpress.XtraBars
             {
                 if (t.IsDisposed) { Changed -= update; return; }
                 UpdateView(t, large);
+                t.Owner?.PerformLayout();
             };
             Changed += update;
             update();

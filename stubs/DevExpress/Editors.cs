@@ -237,7 +237,8 @@ namespace DevExpress.XtraEditors
 
         protected virtual RepositoryItem CreateProperties() { return new RepositoryItem(); }
         protected virtual Control CreateInner() { return new TextBox(); }
-        protected virtual void ApplyProperties() { inner.ContextMenuStrip = ContextMenuStrip ?? props.ContextMenuStrip ?? DefaultMenu(); }
+        // Mono's text box shows its own ContextMenu before any ContextMenuStrip: it is dropped so the editor's menu shows.
+        protected virtual void ApplyProperties() { inner.ContextMenu = null; inner.ContextMenuStrip = ContextMenuStrip ?? props.ContextMenuStrip ?? DefaultMenu(); }
         protected virtual ContextMenuStrip DefaultMenu() { return null; }
         protected virtual void OnUserChanged() { }
         protected virtual void ShowValue() { }
@@ -400,8 +401,12 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
         protected override Control CreateInner()
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowCheckBox = true, Checked = false };
+            // Arial: with Mono's default font the calendar's day numbers don't fit their cells.
+            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowCheckBox = true, Checked = false, CalendarFont = new Font("Arial", 8.25f) };
             p.ValueChanged += (s, e) => { if (!updating) PickerChanged(); };
+            // Mono raises no ValueChanged when the box is ticked: the tick is read after the mouse or key.
+            p.MouseUp += (s, e) => { if (!updating) PickerChanged(); };
+            p.KeyUp += (s, e) => { if (!updating) PickerChanged(); };
             return p;
         }
         DateTimePicker Picker { get { return (DateTimePicker)inner; } }

@@ -56,7 +56,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : Control, ISupportInitialize
     {
         readonly ToolStrip headers = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top };
-        readonly FlowLayoutPanel body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+        readonly FlowLayoutPanel body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
         RibbonPage selected;
         int init;
         Form mdiParent;
@@ -132,6 +132,8 @@ namespace DevExpress.XtraBars.Ribbon
             headers.Visible = !(ShowPageHeadersMode == ShowPageHeadersMode.Hide && pages.Count < 2);
             foreach (Control c in body.Controls) foreach (Control s in c.Controls) if (s is ToolStrip ts) BarItem.ClearItems(ts.Items);
             body.Controls.Clear();
+            // Hidden while the groups are built, so that no item lies under the mouse before it is laid out.
+            body.Visible = false;
             if (selected != null)
                 foreach (RibbonPageGroup g in selected.Groups)
                 {
@@ -142,11 +144,24 @@ namespace DevExpress.XtraBars.Ribbon
                     var box = new Panel { Height = body.ClientSize.Height - 5, Margin = new Padding(2), BorderStyle = BorderStyle.FixedSingle };
                     box.Controls.Add(strip);
                     box.Controls.Add(new Label { Text = g.Text, Dock = DockStyle.Bottom, TextAlign = ContentAlignment.MiddleCenter, Height = 16 });
-                    int w = 8;
-                    foreach (ToolStripItem i in strip.Items) w += i.Width + 2;
-                    box.Width = Math.Max(w, TextRenderer.MeasureText(g.Text ?? "", Font).Width + 12);
+                    // The box takes the width its items ask for, again whenever the strip lays them out (a caption may change).
+                    string caption = g.Text ?? "";
+                    Action fit = () =>
+                    {
+                        int w = 8;
+                        foreach (ToolStripItem i in strip.Items) if (i.Available) w += i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal;
+                        box.Width = Math.Max(w, TextRenderer.MeasureText(caption, Font).Width + 12);
+                    };
+                    fit();
+                    strip.Layout += (s, e) => fit();
+                    strip.PerformLayout();
                     body.Controls.Add(box);
                 }
+            // Groups wider than the window scroll sideways: the boxes leave room for the scroll bar.
+            int all = 0;
+            foreach (Control c in body.Controls) all += c.Width + c.Margin.Horizontal;
+            if (all > body.ClientSize.Width) foreach (Control c in body.Controls) c.Height -= SystemInformation.HorizontalScrollBarHeight;
+            body.Visible = true;
             ResumeLayout();
         }
     }

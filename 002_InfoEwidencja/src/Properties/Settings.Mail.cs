@@ -2,20 +2,18 @@ namespace Info_Ewidencja.Properties
 {
     internal sealed partial class Settings
     {
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("smtp.mailer.example")]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string SmtpHost
         {
             get { return ((string)(this["SmtpHost"])); }
-            set { this["SmtpHost"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("587")]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("8025")]
         public int SmtpPort
         {
             get { return ((int)(this["SmtpPort"])); }
-            set { this["SmtpPort"] = value; }
         }
     }
 }
