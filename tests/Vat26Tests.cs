@@ -74,16 +74,26 @@ namespace Tests
         public void ZestawZapisanyIOtwartyPonownie()
         {
             NowaBaza("Pierwszy Mazowiecki Urząd Skarbowy Warszawa");
+            var pojazdy = new[] { new Pojazdy { Marka = "Fiat", Model = "Ducato" }, new Pojazdy { Marka = "Iveco", Model = "Daily" } };
+            foreach (Pojazdy p in pojazdy)
+            {
+                p.Firma = firma;
+                p.TypSilnika = InstanceDB.DataBaseEPPS.GetTypySilnikow()[0];
+                InstanceDB.DataBaseEPPS.InsertPojazd(p);
+            }
             WydrukiForm form = new WydrukiForm(false);
             form.LoadPdf();
             Documents docs = Docs(form);
-            docs.DocItems[0].GetField("w1b").SetValue("Fiat Ducato");
+            // The vehicle rows start from the company's vehicles.
+            Assert.Equal("FIAT DUCATO", docs.DocItems[0].GetField("w1b").Value);
+            Assert.Equal("IVECO DAILY", docs.DocItems[0].GetField("w2b").Value);
 
             SaveZestawDialog dlg = new SaveZestawDialog();
             dlg.Docs = docs;
             typeof(SaveZestawDialog).GetMethod("OkClick", Prywatne).Invoke(dlg, null);
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.True(docs.Edit);
+            Assert.Equal("|" + pojazdy[0].ID + "|" + pojazdy[1].ID + "|", InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma)[0].ListaPojazdow);
 
             // A later save updates the same set.
             docs.DocItems[0].GetField("w1c").SetValue("WX 12345");
@@ -91,7 +101,7 @@ namespace Tests
             Assert.Single(InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma));
 
             WydrukiForm form2 = new WydrukiForm(true);
-            form2.LoadData(InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma)[0]);
+            form2.LoadData(InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma)[0], docs.ListaPojazdow);
             Assert.Equal(docs.GetDocumentsData(), Docs(form2).GetDocumentsData());
             Assert.Equal("WX 12345", Docs(form2).DocItems[0].GetField("w1c").Value);
         }

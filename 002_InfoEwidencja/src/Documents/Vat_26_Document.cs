@@ -53,7 +53,7 @@ namespace Info_Ewidencja.Documents
         }
 
         /// <summary>
-        /// Wiersz pojazdu o numerze nr: b (marka, model), c, d, e, daty f, g, h.
+        /// Wiersz pojazdu o numerze nr: b (marka, model pojazdu nr z listy pojazdów), c, d, e, daty f, g, h.
         /// </summary>
         private void AddWiersz(Page p, int nr, float y)
         {
@@ -64,7 +64,9 @@ namespace Info_Ewidencja.Documents
             {
                 string name = string.Format("w{0}{1}", nr, kolumny[k]);
                 RectangleF r = new RectangleF(x[k], y, w[k], 16);
-                if (k < 4)
+                if (k == 0)
+                    p.AddPojazdField(name, r, m_documents.ListaPojazdow, nr);
+                else if (k < 4)
                     p.AddTextField(name, r, 40);
                 else
                 {

@@ -269,11 +269,12 @@ namespace Info_Ewidencja.Modules
         }
 
         /// <summary>
-        /// This creates a new form prefilled from the default company. For a natural person, field
+        /// This creates a new form prefilled from the default company and its vehicles. For a natural person, field
         /// 9 is "Nazwisko; Imie; dd-MM-yyyy". Otherwise it is "Nazwa; REGON".
         /// </summary>
         public void LoadPdf()
         {         
+            docs.ListaPojazdow = InstanceDB.DataBaseEPPS.GetPojazdyByFirma(Settings.Settings.DefaultFirma);
             var unze = new Vat_26_Document(docs,true);
             docs.DocItems.Add(unze);
             unze.DocView = docItemView1;
@@ -305,8 +306,9 @@ namespace Info_Ewidencja.Modules
         }
 
 
-        public void LoadData(Zestaw zestaw)
+        public void LoadData(Zestaw zestaw, List<Pojazdy> listaPojazdow)
         {
+            docs.ListaPojazdow = listaPojazdow;
 
             // The set is stored as documents separated by '|', fields by '#', and key=value pairs
             // by '='. For example, "1=123#4=1|1=456" gives two documents. Empty segments are

@@ -475,7 +475,7 @@ namespace WindowsApplication1
 
                 WydrukiForm module = new WydrukiForm(true);
                 module.MdiParent = this;
-                module.LoadData(dlg.Zestaw);
+                module.LoadData(dlg.Zestaw, dlg.ListaPojazdow);
                 module.Show();
                 this.Cursor = Cursors.Default;
             }
