@@ -164,6 +164,19 @@ namespace Tests
             Assert.Equal("352", Pole<Control>(dlg, "koncStanEdit").Text);
         }
 
+        // The header lines of the report the module's "Drukuj" shows.
+        static string Naglowek(ZestawieniaModule modul)
+        {
+            var ribbon = Pole<DevExpress.XtraBars.Ribbon.RibbonControl>(modul, "ribbonControl1");
+            string naglowek = null;
+            ZOknami(() => ribbon.Items.First(i => i.Caption == "Drukuj").PerformClick(), f =>
+            {
+                naglowek = string.Join("\n", Pole<ReportViewer>(f, "zest_report").Controls[0].Controls.OfType<Label>().Select(l => l.Text));
+                f.Close();
+            });
+            return naglowek;
+        }
+
         [Fact]
         public void ZestawienieMiesieczneMaWyjazdyMiesiacaISumeKm()
         {
@@ -176,14 +189,7 @@ namespace Tests
             var wiersze = (List<RaportRow>)Pole<GridControl>(modul, "zestawienie_grid").DataSource;
             Assert.Equal(new[] { "Kraków - Warszawa", "Warszawa - Łódź" }, wiersze.Select(r => r.OpisTrasy));
 
-            var ribbon = Pole<DevExpress.XtraBars.Ribbon.RibbonControl>(modul, "ribbonControl1");
-            string naglowek = null;
-            ZOknami(() => ribbon.Items.First(i => i.Caption == "Drukuj").PerformClick(), f =>
-            {
-                naglowek = string.Join("\n", Pole<ReportViewer>(f, "zest_report").Controls[0].Controls.OfType<Label>().Select(l => l.Text));
-                f.Close();
-            });
-            Assert.Contains("Liczba przejechanych km w okresie rozliczeniowym: 371", naglowek);
+            Assert.Contains("Liczba przejechanych km w okresie rozliczeniowym: 371", Naglowek(modul));
         }
 
         [Fact]
@@ -193,14 +199,7 @@ namespace Tests
             InstanceDB.DataBaseEPPS.InsertStanLicz(new StanyLicznikow { Pojazd = pojazd, Miesiac = 12, Rok = 2024, Stan = 10734 });
 
             var modul = new ZestawieniaModule(2024, 4, pojazd, 1);
-            var ribbon = Pole<DevExpress.XtraBars.Ribbon.RibbonControl>(modul, "ribbonControl1");
-            string naglowek = null;
-            ZOknami(() => ribbon.Items.First(i => i.Caption == "Drukuj").PerformClick(), f =>
-            {
-                naglowek = string.Join("\n", Pole<ReportViewer>(f, "zest_report").Controls[0].Controls.OfType<Label>().Select(l => l.Text));
-                f.Close();
-            });
-            Assert.Contains("Stan licznika na koniec okresu rozliczeniowego: 10734", naglowek);
+            Assert.Contains("Stan licznika na koniec okresu rozliczeniowego: 10734", Naglowek(modul));
         }
 
         [Fact]
