@@ -403,17 +403,18 @@ namespace DevExpress.XtraEditors
         {
             // Arial: with Mono's default font the calendar's day numbers don't fit their cells.
             var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowCheckBox = true, Checked = false, CalendarFont = new Font("Arial", 8.25f) };
-            p.ValueChanged += (s, e) => { if (!updating) PickerChanged(); };
+            p.ValueChanged += PickerChanged;
             // Mono raises no ValueChanged when the box is ticked: the tick is read after the mouse or key.
-            p.MouseUp += (s, e) => { if (!updating) PickerChanged(); };
-            p.KeyUp += (s, e) => { if (!updating) PickerChanged(); };
+            p.MouseUp += PickerChanged;
+            p.KeyUp += PickerChanged;
             return p;
         }
         DateTimePicker Picker { get { return (DateTimePicker)inner; } }
         ContextMenuStrip menu;
 
-        void PickerChanged()
+        void PickerChanged(object sender, EventArgs e)
         {
+            if (updating) return;
             object v = Picker.Checked ? (object)Picker.Value.Date : null;
             SetFormat();
             if (Equals(editValue, v)) return;

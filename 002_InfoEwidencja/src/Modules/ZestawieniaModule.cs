@@ -86,34 +86,22 @@ namespace Info_Ewidencja.Modules
                      case 1:
                          okres_od = new DateTime(rok, 1, 1);
                          okres_do = new DateTime(rok, 3, 31);
-                         for (int i = 1; i <= 3; i++)
-                         {
-                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
-                         }
+                         stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(3, rok, pojazd).Stan;
                          break;
                      case 2:
                          okres_od = new DateTime(rok, 4, 1);
                          okres_do = new DateTime(rok, 6, 30);
-                         for (int i = 4; i <= 6; i++)
-                         {
-                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
-                         }
+                         stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(6, rok, pojazd).Stan;
                          break;
                      case 3:
                          okres_od = new DateTime(rok, 7, 1);
                          okres_do = new DateTime(rok, 9, 30);
-                         for (int i = 7; i <= 9; i++)
-                         {
-                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
-                         }
+                         stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(9, rok, pojazd).Stan;
                          break;
                      case 4:
                          okres_od = new DateTime(rok, 10, 1);
                          okres_do = new DateTime(rok, 12, 31);
-                         for (int i = 10; i <= 12; i++)
-                         {
-                             stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(i, rok, pojazd).Stan;
-                         }
+                         stan_licznika = InstanceDB.DataBaseEPPS.GetStanLicznikaByMiesRok(12, rok, pojazd).Stan;
                          break;
                  }
              }
