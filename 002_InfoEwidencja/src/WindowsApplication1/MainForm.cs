@@ -148,6 +148,7 @@ namespace WindowsApplication1
                 login_Item.Enabled = false;
                 logout_Item.Enabled = true;
             }
+            login.Dispose();
         }
         private void UserPermision()
         {
