@@ -402,15 +402,18 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             // Arial: with Mono's default font the calendar's day numbers don't fit their cells.
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowCheckBox = true, Checked = false, CalendarFont = new Font("Arial", 8.25f) };
+            var p = new TickPicker { Format = DateTimePickerFormat.Custom, ShowCheckBox = true, Checked = false, CalendarFont = new Font("Arial", 8.25f) };
             p.ValueChanged += PickerChanged;
             // Mono raises no ValueChanged when the box is ticked: the tick is read after the mouse or key.
             p.MouseUp += PickerChanged;
             p.KeyUp += PickerChanged;
             return p;
         }
-        DateTimePicker Picker { get { return (DateTimePicker)inner; } }
+        TickPicker Picker { get { return (TickPicker)inner; } }
         ContextMenuStrip menu;
+
+        // Mono keeps its check box selected after the tick, so typed digits reach no part: a Right key moves on to the first.
+        class TickPicker : DateTimePicker { public void SelectFirstPart() { OnKeyDown(new KeyEventArgs(Keys.Right)); } }
 
         void PickerChanged(object sender, EventArgs e)
         {
@@ -418,6 +421,7 @@ namespace DevExpress.XtraEditors
             object v = Picker.Checked ? (object)Picker.Value.Date : null;
             SetFormat();
             if (Equals(editValue, v)) return;
+            if (editValue == null) Picker.SelectFirstPart();
             editValue = v;
             OnEditValueChanged();
         }
@@ -425,7 +429,11 @@ namespace DevExpress.XtraEditors
         void SetFormat()
         {
             string f = Properties.DisplayFormat.FormatString;
-            Picker.CustomFormat = !Picker.Checked ? " " : string.IsNullOrEmpty(f) ? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern : f;
+            f = !Picker.Checked ? " " : string.IsNullOrEmpty(f) ? CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern : f;
+            if (f == Picker.CustomFormat) return;
+            Picker.CustomFormat = f;
+            // Mono repaints nothing for a new format, and finds the date's parts only while painting.
+            Picker.Refresh();
         }
 
         protected override void ApplyProperties()
