@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using Belvator.DataBase;
 using Info_Ewidencja.Components;
 using Info_Ewidencja.Documents;
 using Info_Ewidencja.Modules;
 using Xunit;
-using Ustawienia = Info_Ewidencja.Settings.Settings;
 
 namespace Tests
 {
@@ -19,7 +17,7 @@ namespace Tests
         public void TylkoNieparzysteStrony()
         {
             RuntimeHelpers.RunClassConstructor(typeof(Vat26Tests).TypeHandle);
-            Ustawienia.DefaultFirma = new Firmy { Nazwa = "Transport Kowalski", NIP = "5250001009", REGON = "012345678", Telefon = "", UrzadSkarbowy = "" };
+            Vat26Tests.NowaBaza("");
             WydrukiForm form = new WydrukiForm(false);
             form.LoadPdf();
             const BindingFlags prywatne = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -31,7 +31,7 @@ namespace Tests
         }
 
         // A fresh database with the program's scripts and one company, set as the default one.
-        static void NowaBaza(string urzad)
+        internal static void NowaBaza(string urzad)
         {
             string folder = Path.Combine(Path.GetTempPath(), "vat26_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
