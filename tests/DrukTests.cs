@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using Info_Ewidencja.Components;
 using Info_Ewidencja.Documents;
 using Info_Ewidencja.Modules;
@@ -16,7 +15,6 @@ namespace Tests
         [Fact]
         public void TylkoNieparzysteStrony()
         {
-            RuntimeHelpers.RunClassConstructor(typeof(Vat26Tests).TypeHandle);
             Vat26Tests.NowaBaza("");
             WydrukiForm form = new WydrukiForm(false);
             form.LoadPdf();
