@@ -59,7 +59,7 @@ namespace Tests
             dek.Podmiot1 = new DeklaracjaPodmiot1 { Item = new TIdentyfikatorOsobyFizycznej2 { NIP = "1234563218", Nazwisko = "Kowalski", ImiePierwsze = "Jan", DataUrodzenia = new DateTime(1980, 3, 5) } };
             dek.PozycjeSzczegolowe = new PozycjeSzczegolowe { P_C = new PozycjeSzczegoloweP_C[0] };
             if (!podpisany)
-                dek.DaneAutoryzujace = new DaneAutoryzujace { Item = "85030512345", ItemElementName = ItemChoiceType.PESEL, ImiePierwsze = "Jan", Nazwisko = "Kowalski", DataUrodzenia = new DateTime(1980, 3, 5), Kwota = 1000m };
+                dek.DaneAutoryzujace = new DaneAutoryzujace { Item = "85030512345", ItemElementName = ItemChoiceType.PESEL, ImiePierwsze = "Łukasz", Nazwisko = "Kowalski", DataUrodzenia = new DateTime(1980, 3, 5), Kwota = 1000m };
             return dek;
         }
 
@@ -85,6 +85,19 @@ namespace Tests
             Assert.Equal("1471", Pole(print, "UrzadSkarbowy"));
             Assert.Equal("NIP   1234563218", Pole(print, "Nip1"));
             Assert.Equal("PESEL   85030512345", Pole(print, "Nip2"));
+        }
+
+        [Fact]
+        public void DaneAutoryzujaceZapisaneWInnymKodowaniuWracajaBezZmian()
+        {
+            Encoding cp1250 = Encoding.GetEncoding(1250);
+            string plik = Path.GetTempFileName();
+            Dokument(false).DaneAutoryzujace.SaveToFile(plik, cp1250);
+            Assert.Contains("encoding=\"windows-1250\"", File.ReadAllText(plik, cp1250));
+
+            DaneAutoryzujace wczytane = DaneAutoryzujace.LoadFromFile(plik, cp1250);
+            File.Delete(plik);
+            Assert.Equal("Kowalski Łukasz", wczytane.Nazwisko + " " + wczytane.ImiePierwsze);
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace Tests
             Firmy firma = Info_Ewidencja.Settings.Settings.DefaultFirma;
             Osoby osoba = new Osoby { Nazwisko = "Kowalski", Imie1 = "Jan", Firma = firma };
             InstanceDB.DataBaseEPPS.InsertPracownik(osoba);
-            pojazd = new Pojazdy { Marka = "Fiat", Model = "Panda", RokProdukcji = 2020, DataNabycia = new DateTime(2023, 12, 1),
+            pojazd = new Pojazdy { Marka = "Fiat", Model = "Panda", NrRejestracyjny = "WA 12345", RokProdukcji = 2020, DataNabycia = new DateTime(2023, 12, 1),
                 Firma = firma, TypSilnika = InstanceDB.DataBaseEPPS.GetTypySilnikow()[0], StanLicznikaStart = 900 };
             InstanceDB.DataBaseEPPS.InsertPojazd(pojazd);
             InstanceDB.DataBaseEPPS.InsertWyjazd(new Wyjazdy { Pojazd = pojazd, Pracownik = osoba, Firma = firma,
@@ -123,9 +123,20 @@ namespace Tests
                 Dialogi.Ok((BaseForm)f);
             }, f => f.Close());
             Assert.Equal(2, Zaznacz(modul, "pracownicy_grid", "Nowak"));
-            using (new Okna()) Dialogi.Wywolaj(modul, "OnDelete");
+            using (Okna okna = new Okna(DialogResult.No))
+            {
+                Dialogi.Wywolaj(modul, "OnDelete");
+                Assert.Equal(new[] { "Usunąć pracownika?" }, okna.Teksty);
+            }
+            Assert.Equal(2, Zaznacz(modul, "pracownicy_grid", "Nowak"));
+            using (new Okna(DialogResult.Yes)) Dialogi.Wywolaj(modul, "OnDelete");
             Assert.Equal(1, Zaznacz(modul, "pracownicy_grid", null));
             Assert.Equal("Kowalski", Assert.Single(InstanceDB.DataBaseEPPS.GetPracownicyByFirma(pojazd.Firma)).Nazwisko);
+
+            Info_Ewidencja.fields.OsobaLookUpEdit pole = new Info_Ewidencja.fields.OsobaLookUpEdit();
+            Form dodaj = null;
+            WyjazdyTests.ZOknami(() => pole.Properties.ContextMenuStrip.Items[0].PerformClick(), f => { dodaj = f; f.Close(); });
+            Assert.IsType<DodajPracownikaDialog>(dodaj);
         }
 
         [Fact]
@@ -134,6 +145,7 @@ namespace Tests
             PojazdyForm modul = new PojazdyForm();
             modul.Show();
             modul.GetData();
+            DialogResult bezNumeru = DialogResult.None;
             WyjazdyTests.ZOknami(() => Dialogi.Wywolaj(modul, "OnAdd"), f =>
             {
                 Dialogi.Pole<TextEdit>(f, "markaEdit").Text = "Skoda";
@@ -143,7 +155,11 @@ namespace Tests
                 Dialogi.Pole<TextEdit>(f, "licznik_startEdit").Text = "50000";
                 Dialogi.Pole<LookUpEdit>(f, "typ_silnikaEdit").EditValue = InstanceDB.DataBaseEPPS.GetTypySilnikow()[1].ID;
                 Dialogi.Ok((BaseForm)f);
+                bezNumeru = f.DialogResult;
+                Dialogi.Pole<TextEdit>(f, "nr_rejestracyjnyEdit").Text = "KR 5432";
+                Dialogi.Ok((BaseForm)f);
             }, f => f.Close());
+            Assert.NotEqual(DialogResult.OK, bezNumeru);
             Assert.Equal(2, Zaznacz(modul, "pojazdy_grid", "Skoda"));
             Assert.Equal(InstanceDB.DataBaseEPPS.GetTypySilnikow()[1].Nazwa, InstanceDB.DataBaseEPPS.GetPojazdyByFirma(pojazd.Firma).Find(p => p.Marka == "Skoda").TypSilnika.Nazwa);
             using (new Okna(DialogResult.Yes)) Dialogi.Wywolaj(modul, "OnDelete");

@@ -140,6 +140,10 @@ namespace Tests
             server.Start();
             new Thread(() =>
             {
+                // The first request finds no file on the server, the second gets it.
+                HttpListenerContext brak = server.GetContext();
+                brak.Response.StatusCode = 404;
+                brak.Response.Close();
                 HttpListenerContext ctx = server.GetContext();
                 ctx.Response.ContentLength64 = setup.Length;
                 ctx.Response.OutputStream.Write(setup, 0, setup.Length);
@@ -147,6 +151,7 @@ namespace Tests
             }) { IsBackground = true }.Start();
             try
             {
+                Assert.NotEqual(DialogResult.OK, new UpdateProgressDialog("http://127.0.0.1:8089/EPPSUpdate.exe").ShowDialog());
                 Komunikaty(() => new UpdateProgressDialog("http://127.0.0.1:8089/EPPSUpdate.exe").ShowDialog());
                 var main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
                 typeof(MainForm).GetField("is_update", Priv).SetValue(main, true);
@@ -157,6 +162,26 @@ namespace Tests
             {
                 server.Stop();
                 Directory.Delete(Path.Combine(Application.StartupPath, "updates"), true);
+            }
+        }
+
+        // A server that takes the connection and never answers: the update check gives up instead of holding the start.
+        [Fact]
+        public void Update_SilentServer_GivesUp()
+        {
+            var server = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/EPPSUpdate.txt";
+            object main = FormatterServices.GetUninitializedObject(typeof(MainForm));
+            try
+            {
+                var query = System.Threading.Tasks.Task.Run(() => typeof(MainForm).GetMethod("ServiceQuery", Priv).Invoke(main, new object[] { url }));
+                Assert.True(((IAsyncResult)query).AsyncWaitHandle.WaitOne(60000));
+                Assert.IsType<WebException>(query.Exception.InnerException.InnerException);
+            }
+            finally
+            {
+                server.Stop();
             }
         }
     }

@@ -160,6 +160,10 @@ namespace Tests
             Assert.Equal(BarItemVisibility.Never, Dialogi.Pole<BarButtonItem>(main, "pojazdy").Visibility);
             Assert.Equal(BarItemVisibility.Always, Dialogi.Pole<BarButtonItem>(main, "firmy").Visibility);
             main.Dispose();
+
+            PermissionDialog bezUzytkownika = new PermissionDialog(null);
+            Dialogi.Ok(bezUzytkownika);
+            Assert.Equal(DialogResult.Cancel, bezUzytkownika.DialogResult);
         }
 
         [Fact]

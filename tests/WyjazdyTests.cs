@@ -142,6 +142,38 @@ namespace Tests
             Pole<Button>(modul, "resetButton").PerformClick();
             Pole<Button>(modul, "filtrButton").PerformClick();
             Assert.Equal(3, Wiersze(modul).Count);
+
+            // A route typed and erased again leaves the date range to filter.
+            Pole<BaseEdit>(modul, "opisTrasyFiltr").Text = "Kra";
+            Pole<BaseEdit>(modul, "opisTrasyFiltr").Text = "";
+            Pole<BaseEdit>(modul, "dataOdEdit").EditValue = new DateTime(2024, 3, 5);
+            Pole<BaseEdit>(modul, "dataDoEdit").EditValue = new DateTime(2024, 3, 5);
+            Pole<Button>(modul, "filtrButton").PerformClick();
+            Assert.Equal("Dostawa", Assert.Single(Wiersze(modul)).Cel);
+        }
+
+        [Fact]
+        public void KoncowyStanPonizejPoczatkowegoLubNieliczbaNieZapisany()
+        {
+            WyjazdyDialog dlg = NowyWyjazd(pracownik, new DateTime(2024, 3, 4), "Spotkanie", "Kraków - Tarnów", 0);
+            Control konc = Pole<Control>(dlg, "koncStanEdit");
+            // The end reading as typed: the key release recomputes the distance.
+            Action<string> wpisz = tekst =>
+            {
+                konc.Text = tekst;
+                typeof(WyjazdyDialog).GetMethod("poczStanEdit_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { konc, new KeyEventArgs(Keys.None) });
+            };
+            wpisz("50");
+            Assert.Equal(-50, dlg.Kilometry);
+            Ok(dlg);
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+
+            wpisz("120");
+            wpisz("-");
+            Assert.Equal(20, dlg.Kilometry);
+            Ok(dlg);
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+            Assert.Empty(InstanceDB.DataBaseEPPS.GetWyjazdByFirma(firma));
         }
 
         [Fact]

@@ -59,6 +59,7 @@ namespace eDeklaracje
             else
             {
                 // Cancelling aborts before any signing takes place.
+                certyfikatyDialog.Dispose();
                 throw new Exception("Wysyłka deklaracji została anulowana");
             }
 

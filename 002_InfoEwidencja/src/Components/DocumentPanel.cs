@@ -324,7 +324,7 @@ namespace Info_Ewidencja.Components
             {
                 // Restores the index so the next Shift+Tab targets the same field again.
                 m_iActiveDocumentField++;
-                f.Panel.SetError(f1.EditControl, err.Message);                
+                f.Panel.SetError((f1 ?? f).EditControl, err.Message);                
             }
             
         }
@@ -366,7 +366,7 @@ namespace Info_Ewidencja.Components
             {
                 // Restores the index so the next Tab targets the same field again.
                 m_iActiveDocumentField--;
-                f.Panel.SetError(f1.EditControl, err.Message);
+                f.Panel.SetError((f1 ?? f).EditControl, err.Message);
             }
 
         }
@@ -385,9 +385,9 @@ namespace Info_Ewidencja.Components
                     PagePanel P = (PagePanel)this.Controls[i];
                     Rectangle Client = new Rectangle(new Point(P.Location.X, P.Location.Y - PAGE_MARGIN),
                                                      new Size(P.Width, PAGE_MARGIN));
-                    e.Graphics.DrawString(string.Format("Strona {0}/{1}", i + 1, Controls.Count),
-                                          new Font("Arial",m_pageCaptionFontSize, GraphicsUnit.Pixel),
-                                          Brushes.Black, Client);
+                    using (Font font = new Font("Arial",m_pageCaptionFontSize, GraphicsUnit.Pixel))
+                        e.Graphics.DrawString(string.Format("Strona {0}/{1}", i + 1, Controls.Count),
+                                              font, Brushes.Black, Client);
                 }
         }
 

@@ -33,8 +33,8 @@ namespace Info_Ewidencja.Components
             // WParam are kept unchanged.
             if (m.Msg == WM_HSCROLL || m.Msg == WM_VSCROLL)
             {                
-                if (((int)m.WParam & 0xFFFF) == 5)
-                    m.WParam = (IntPtr)((int)m.WParam & ~0xFFFF | 4);
+                if (((long)m.WParam & 0xFFFF) == 5)
+                    m.WParam = (IntPtr)((long)m.WParam & ~0xFFFF | 4);
             }
             base.WndProc(ref m);
         }

@@ -66,6 +66,7 @@ namespace Info_Ewidencja.Components
 
 			light.Dispose();
 			dark.Dispose();
+			format.Dispose();
 		}
 	}
 }

@@ -68,7 +68,9 @@ namespace Info_Ewidencja.Components
             format.Alignment = StringAlignment.Far;
             // The screen text is right-aligned exactly at the right edge, with no inset.
             g.FillRectangle(Brushes.White, r);
-            g.DrawString(Text, new Font("Arial", fSize, GraphicsUnit.Pixel), Brushes.Black, r.Right, r.Top, format);            
+            using (Font font = new Font("Arial", fSize, GraphicsUnit.Pixel))
+                g.DrawString(Text, font, Brushes.Black, r.Right, r.Top, format);
+            format.Dispose();
         }
 
         /// <summary>

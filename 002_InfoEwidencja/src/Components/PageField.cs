@@ -224,7 +224,9 @@ namespace Info_Ewidencja.Components
             format.LineAlignment = StringAlignment.Center;
             format.FormatFlags = StringFormatFlags.NoWrap;
             r.X += GetCharOffset(scale);
-            g.DrawString(ValueFormat(), new Font("Arial", GetFontSize(scale), GraphicsUnit.Pixel), Brushes.Black, r, format);
+            using (Font font = new Font("Arial", GetFontSize(scale), GraphicsUnit.Pixel))
+                g.DrawString(ValueFormat(), font, Brushes.Black, r, format);
+            format.Dispose();
         }
 
         protected virtual void FieldXDraw(XGraphics g, float scale)

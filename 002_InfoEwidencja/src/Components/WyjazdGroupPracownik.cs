@@ -140,6 +140,7 @@ namespace Info_Ewidencja.Components
             {
                 celEdit.Text = dlg.Wartosc;
             }
+            dlg.Dispose();
         }
 
         private void addOpisTrasyButton_Click(object sender, EventArgs e)
@@ -153,6 +154,7 @@ namespace Info_Ewidencja.Components
                 ((WyjazdyDialog)this.ParentForm).Kilometry = dlg.Kilometry;
                 ((WyjazdyDialog)this.ParentForm).PoliczStanKoncowyLicznika();
             }
+            dlg.Dispose();
         }
 
         #endregion Button events
@@ -193,15 +195,18 @@ namespace Info_Ewidencja.Components
                 slownik.Wartosc = wartosc;
                 InstanceDB.DataBaseEPPS.InsertSlownik(slownik);
 
-                // A second row is stored under a list named by the saved text itself, with the
-                // parent form's distance as its value. If this insert throws, the first row stays
-                // saved and only the error message is shown.
-                Slownik slownikkmx = new Slownik();
+                // A route gets a second row, stored under a list named by the route text itself,
+                // with the parent form's distance as its value. If this insert throws, the first
+                // row stays saved and only the error message is shown.
+                if (e.Item.Tag.ToString() != "CelWyjazdu")
+                {
+                    Slownik slownikkmx = new Slownik();
 
-                slownikkmx.Firma = Settings.Settings.DefaultFirma;
-                slownikkmx.Nazwa = wartosc;
-                slownikkmx.Wartosc = ((WyjazdyDialog)this.ParentForm).Kilometry.ToString();
-                InstanceDB.DataBaseEPPS.InsertSlownik(slownikkmx);
+                    slownikkmx.Firma = Settings.Settings.DefaultFirma;
+                    slownikkmx.Nazwa = wartosc;
+                    slownikkmx.Wartosc = ((WyjazdyDialog)this.ParentForm).Kilometry.ToString();
+                    InstanceDB.DataBaseEPPS.InsertSlownik(slownikkmx);
+                }
 
                 CommonDialogs.MessageBoxInfo("Zapisano dane w słowniku");
             }

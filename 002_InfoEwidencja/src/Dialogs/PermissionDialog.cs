@@ -45,6 +45,13 @@ namespace Info_Ewidencja.Dialogs
             // The base OK handling runs before the flags are copied and saved.
             base.OkClick();
 
+            // With no user there is nothing to save: the dialog closes as cancelled.
+            if (user == null)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+
             user.FirmyWidok = firmyCheck.Checked;
             user.OsobyWidok = osobyCheck.Checked;
             user.PojazdyWidok = pojazdyCheck.Checked;

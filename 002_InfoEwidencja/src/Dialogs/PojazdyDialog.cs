@@ -36,6 +36,11 @@ namespace Info_Ewidencja.Dialogs
         errorProvider.SetError(modelEdit, "Wprowadź model samochodu");
         return false;
       }
+      if (string.IsNullOrEmpty(nr_rejestracyjnyEdit.Text))
+      {
+        errorProvider.SetError(nr_rejestracyjnyEdit, "Wprowadź numer rejestracyjny samochodu");
+        return false;
+      }
       if (string.IsNullOrEmpty(rok_produkcjiEdit.Text))
       {
         errorProvider.SetError(rok_produkcjiEdit, "Wprowadź rok prokukcji samochodu");

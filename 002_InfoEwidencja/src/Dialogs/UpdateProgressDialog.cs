@@ -39,14 +39,16 @@ namespace Info_Ewidencja.Dialogs
                 double recieved = double.Parse(e.BytesReceived.ToString());
                 double total = double.Parse(e.TotalBytesToReceive.ToString());
                 double percentage = (recieved / total) * 100;
-                this.progressBarControl1.EditValue = int.Parse(Math.Truncate(percentage).ToString());
+                if (total > 0)
+                    this.progressBarControl1.EditValue = int.Parse(Math.Truncate(percentage).ToString());
             }));
         }
 
         void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             canClose = true;
-            this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            // A failed or cancelled download is no update to start.
+            this.DialogResult = e.Error == null && !e.Cancelled ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Abort;
         }
 
         private void UpdateProgressDialog_FormClosing(object sender, FormClosingEventArgs e)

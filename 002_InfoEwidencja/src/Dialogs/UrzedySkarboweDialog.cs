@@ -103,6 +103,7 @@ namespace Info_Ewidencja.Dialogs
                 
                 m_data.Rows.Add(row);               
             }
+            reader.Close();
 
             dgvUrzedy.DataSource = m_dv;
 

@@ -112,18 +112,28 @@ namespace Info_Ewidencja.Dialogs
                 errorProvider.SetError(kilometryEdit, "Wprowadź liczbę kilometrów");
                 return false;
             }
-            if (Convert.ToInt32(kilometryEdit.Text) == 0)
+            int km, a, c;
+            if (!int.TryParse(kilometryEdit.Text.Replace(" ",""), out km) || km <= 0)
             {
                 errorProvider.SetError(kilometryEdit, "Liczba kilomentów musi być większa od 0");
                 return false;
             }
-            int a = Convert.ToInt32(poczStanEdit.Text.Replace(" ",""));
-            int c = Convert.ToInt32(koncStanEdit.Text.Replace(" ",""));
+            // A reading that is not a number, such as a lone minus sign, counts as not entered.
+            if (!int.TryParse(poczStanEdit.Text.Replace(" ",""), out a))
+            {
+                errorProvider.SetError(poczStanEdit, "Wprowadź początkowy stan licznika");
+                return false;
+            }
+            if (!int.TryParse(koncStanEdit.Text.Replace(" ",""), out c))
+            {
+                errorProvider.SetError(koncStanEdit, "Wprowadź końcowy stan licznika");
+                return false;
+            }
 
             // Distance must equal end minus start reading, e.g. start 12 500 and end 12 740
             // require 240. Spaces are stripped because the numeric mask may show digit-group
             // separators in the text.
-            if (Convert.ToInt32(kilometryEdit.Text.Replace(" ","")) != c - a)
+            if (km != c - a)
             {
                 errorProvider.SetError(kilometryEdit, "Liczba kilomentów nie zgadza się z różnicą pomiędzy stanami licznika");
                 return false;
@@ -209,7 +219,7 @@ namespace Info_Ewidencja.Dialogs
                     //podaj cene
                     wyjazd.Cena = Cena;
                     //podaj odleglosc wyliczona
-                    wyjazd.Odleglosc = Convert.ToInt32(kilometryEdit.Text);
+                    wyjazd.Odleglosc = Convert.ToInt32(kilometryEdit.Text.Replace(" ",""));
 
                     //czy wybrano dwie strony
                     wyjazd.ObieStrony = false;
@@ -262,6 +272,7 @@ namespace Info_Ewidencja.Dialogs
                     pracownik_group.OpisTrasy += "Do: " + kalk_dial.MiejscowoscDo.PlaceName + ", " + kalk_dial.MiejscowoscDo.PostCode;
                 }
             }
+            kalk_dial.Dispose();
 
             this.Cursor = Cursors.Default;
         }
@@ -393,14 +404,15 @@ namespace Info_Ewidencja.Dialogs
         #endregion
         /// <summary>
         /// End reading is start plus distance, e.g. 12 500 plus 240 gives 12 740. Nothing is done
-        /// while either field is empty.
+        /// while either field is empty or not a number.
         /// </summary>
         public void PoliczStanKoncowyLicznika()
         {
             if (!string.IsNullOrEmpty(poczStanEdit.Text) && !string.IsNullOrEmpty(kilometryEdit.Text))
             {
-                int pocz_stan = Convert.ToInt32(poczStanEdit.Text);
-                int kilometry = Convert.ToInt32(kilometryEdit.Text);
+                int pocz_stan, kilometry;
+                if (!int.TryParse(poczStanEdit.Text.Replace(" ",""), out pocz_stan) || !int.TryParse(kilometryEdit.Text.Replace(" ",""), out kilometry))
+                    return;
                 koncStanEdit.Text = (pocz_stan + kilometry).ToString();
             }
         }
@@ -435,9 +447,10 @@ namespace Info_Ewidencja.Dialogs
         {
             if (!string.IsNullOrEmpty(poczStanEdit.Text) && !string.IsNullOrEmpty(koncStanEdit.Text))
             {
-                
-                int pocz_stan = Convert.ToInt32(poczStanEdit.Text);
-                int stop_stan = Convert.ToInt32(koncStanEdit.Text);
+                // Text that is not yet a number, such as a lone minus sign, leaves the distance as it is.
+                int pocz_stan, stop_stan;
+                if (!int.TryParse(poczStanEdit.Text.Replace(" ",""), out pocz_stan) || !int.TryParse(koncStanEdit.Text.Replace(" ",""), out stop_stan))
+                    return;
                 int km = stop_stan - pocz_stan;
                 kilometryEdit.Text = km.ToString();
             }

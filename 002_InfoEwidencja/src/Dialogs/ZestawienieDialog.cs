@@ -297,6 +297,7 @@ namespace Info_Ewidencja.Dialogs
                             CommonDialogs.MessageBoxInfo("Dodano stan licznika do pojazdu. Można go edytować w oknie pojazów wybierając z listy stanów licznika");
                             this.DialogResult = System.Windows.Forms.DialogResult.OK;
                         }
+                        sld.Dispose();
                     }
                 }
                 else

@@ -50,6 +50,9 @@ namespace Info_Ewidencja.Modules
             base.OnDelete();
             if (pojazdy_view.SelectedRowsCount > 0)
             {
+                // A negative handle is a group row, which has no vehicle to delete.
+                if (pojazdy_view.GetSelectedRows()[0] < 0)
+                    return;
 
                 // Only the first selected row is deleted, even when several rows are selected.
                 var pojazd = pojazdy_view.GetRow(pojazdy_view.GetSelectedRows()[0]) as Pojazdy;

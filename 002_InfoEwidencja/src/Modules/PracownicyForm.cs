@@ -75,6 +75,8 @@ namespace Info_Ewidencja.Modules
                 var row = pracownicy_view.GetRow(pracownicy_view.GetSelectedRows()[0]) as Osoby;
                 try
                 {
+                    if (CommonDialogs.MessageBoxYesNo("Usunąć pracownika?") != DialogResult.Yes)
+                        return;
                     string msg = string.Empty;
                     // The data layer fills msg with the outcome text, which is shown to the user
                     // after the grid is reloaded.

@@ -83,11 +83,12 @@ namespace Info_Ewidencja.Modules {
                 this.GetData();
                 CommonDialogs.MessageBoxInfo("Wprowadzono dane przejazdu");
             }
+            dialog.Dispose();
         }
 
         private void EditWyjazd(int row) {
             // Only rows bound to a Wyjazdy object open the dialog; any other row is ignored.
-            if (this.wyjazdy_view.GetRow(row).GetType() != typeof(Wyjazdy)) {
+            if (this.wyjazdy_view.GetRow(row)?.GetType() != typeof(Wyjazdy)) {
                 return;
             }
             Wyjazdy wyjazd = this.wyjazdy_view.GetRow(row) as Wyjazdy;
@@ -99,6 +100,7 @@ namespace Info_Ewidencja.Modules {
                 this.GetData();
                 CommonDialogs.MessageBoxInfo("Zapisano zmiany");
             }
+            dialog.Dispose();
         }
 
         protected override void OnDelete() {
@@ -149,6 +151,7 @@ namespace Info_Ewidencja.Modules {
                 // time it stays open.
                 this.Cursor = Cursors.Default;
             }
+            dlg.Dispose();
         }
 
         private void zestawienie_kwartalne_ItemClick(object sender, ItemClickEventArgs e) {
@@ -161,6 +164,7 @@ namespace Info_Ewidencja.Modules {
                 module.Show();
                 this.Cursor = Cursors.Default;
             }
+            dlg.Dispose();
         }
 
         private void wyjazdy_view_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e) {
@@ -183,18 +187,18 @@ namespace Info_Ewidencja.Modules {
 
            // The year alone does nothing; a month must also be chosen. The month list cannot be
            // typed into, so SelectedIndex is always -1 or 0 to 11.
-           if (miesiacEdit.SelectedIndex>-1 && rokEdit.Text!="") {
+           int rok;
+           if (miesiacEdit.SelectedIndex>-1 && int.TryParse(rokEdit.Text, out rok)) {
                // Month index 0 maps to January, so year 2014 with index 1 gives 1 Feb 2014 to 28
-               // Feb 2014. Year text that is not a number makes Convert.ToInt32 throw a
-               // FormatException.
-               DateTime data_od = new DateTime(Convert.ToInt32(rokEdit.Text), this.miesiacEdit.SelectedIndex + 1, 1);
+               // Feb 2014. Year text that is not a number counts as no year.
+               DateTime data_od = new DateTime(rok, this.miesiacEdit.SelectedIndex + 1, 1);
                DateTime data_do = data_od.AddMonths(1).AddDays(-1);
 
                DevExpress.Data.Filtering.BetweenOperator la2 = new DevExpress.Data.Filtering.BetweenOperator("DataWyjazdu", data_od, data_do);
                wyjazdy_view.ActiveFilterCriteria = la2;
             }
 
-           if (opisTrasyFiltr.EditValue != null) {
+           if (!string.IsNullOrEmpty(Convert.ToString(opisTrasyFiltr.EditValue))) {
                // The route text is passed as a query parameter, so quotes or brackets typed by the
                // user are matched literally rather than parsed as criteria syntax.
                DevExpress.Data.Filtering.CriteriaOperator coOperand2 = DevExpress.Data.Filtering.CriteriaOperator.Parse("Contains([OpisTrasy],(?))", new object[] { opisTrasyFiltr.EditValue });

@@ -148,6 +148,7 @@ namespace Info_Ewidencja.Modules
             // Passes the period, the total kilometres and the end reading computed above.
             Dialogs.ShowZestawienieDialog zestawienie = new Dialogs.ShowZestawienieDialog(pojazd, okres_od, okres_do, przejechane_km, stan_licznika, raport_lista);
             zestawienie.ShowDialog();
+            zestawienie.Dispose();
         }
     }
 }

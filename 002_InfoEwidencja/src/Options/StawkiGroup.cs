@@ -55,6 +55,7 @@ namespace Info_Ewidencja.Options
                 GetData();
                 CommonDialogs.MessageBoxInfo("Wprowadzono nową stawkę");
             }
+            dialog.Dispose();
         }
 
         private void stawki_view_RowClick(object sender, RowClickEventArgs e)
@@ -72,6 +73,7 @@ namespace Info_Ewidencja.Options
                     GetData();
                     CommonDialogs.MessageBoxInfo("Wprowadzono zmiany");
                 }
+                dialog.Dispose();
             }
         }
 

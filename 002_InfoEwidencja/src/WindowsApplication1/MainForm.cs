@@ -393,7 +393,8 @@ namespace WindowsApplication1
             {
                 System.Net.HttpWebRequest httpRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(query);
                 httpRequest.ContentType = "text/xml; encoding='utf-8'";
-                httpRequest.Timeout = int.MaxValue;
+                // A server that does not answer must not hold the start for long.
+                httpRequest.Timeout = 10000;
                 httpRequest.Method = "GET";
                 result = httpRequest.GetResponse().GetResponseStream();
 
@@ -529,6 +530,7 @@ namespace WindowsApplication1
                     StreamReader _sqlStreamReader = new StreamReader(_assembly.GetManifestResourceStream("Info_Ewidencja.Scripts." + row[1]));
                     //uruchamiam zapytanie
                     InstanceDB.DataBaseEPPS.UpdateDatabase(_sqlStreamReader.ReadToEnd());
+                    _sqlStreamReader.Dispose();
                     //ustawiam numer wersji bazy danych na aktulany i zapisuje
                     wersja.Wartosc = actual_version.ToString();
                     InstanceDB.DataBaseEPPS.UpdateInfoDB(wersja);
@@ -536,6 +538,7 @@ namespace WindowsApplication1
                     update_db = true;
                 }
             }
+            _textStreamReader.Dispose();
 
             //komnukat o aktualizacji bazy danych
             if (update_db)

@@ -76,6 +76,8 @@ namespace Info_Ewidencja.classes
             {
                 printDialog.Document.Print();
             }
+            printDialog.Dispose();
+            document.Dispose();
         }
 
         public void document_PrintPage(object sender, PrintPageEventArgs e)
@@ -108,6 +110,8 @@ namespace Info_Ewidencja.classes
             e.Graphics.DrawString(StempelCzasu, font, Brushes.Black, new PointF(90, 516));
             // data i czas wydruku
             e.Graphics.DrawString(DateTime.Now.ToString(), font, Brushes.Black, new PointF(237, 743));
+            font.Dispose();
+            bmp.Dispose();
         }
 
     }

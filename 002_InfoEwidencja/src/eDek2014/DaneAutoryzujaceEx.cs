@@ -35,8 +35,8 @@ namespace Info_Ewidencja.eDek2014
         #region Methods
 
         /// <summary>
-        /// The encoding sets the XML declaration and the bytes written. The reader then detects it
-        /// from the byte order mark, falling back to UTF-8.
+        /// The encoding sets the XML declaration and the bytes written, and the reader decodes them
+        /// with it unless a byte order mark names another.
         /// </summary>
         public virtual string Serialize(System.Text.Encoding encoding)
         {
@@ -53,7 +53,7 @@ namespace Info_Ewidencja.eDek2014
                 // read.
                 Serializer.Serialize(xmlWriter, this);
                 memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
-                streamReader = new System.IO.StreamReader(memoryStream);
+                streamReader = new System.IO.StreamReader(memoryStream, encoding);
                 return streamReader.ReadToEnd();
             }
             finally
@@ -153,7 +153,7 @@ namespace Info_Ewidencja.eDek2014
             try
             {
                 string xml = this.Serialize(encoding);
-                streamWriter = new System.IO.StreamWriter(fileName, false, System.Text.Encoding.UTF8);
+                streamWriter = new System.IO.StreamWriter(fileName, false, encoding);
                 streamWriter.WriteLine(xml);
                 streamWriter.Close();
             }

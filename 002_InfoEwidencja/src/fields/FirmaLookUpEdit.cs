@@ -24,8 +24,8 @@ namespace Info_Ewidencja.fields
             };
             Properties.DisplayMember = "Nazwa";
             Properties.ValueMember = "ID";
-            // Index 1 refers to a second column, but only the Nazwa column is added below.
-            Properties.AutoSearchColumnIndex = 1;
+            // Auto-search looks in the Nazwa column, the only one added below.
+            Properties.AutoSearchColumnIndex = 0;
             Properties.SearchMode = DevExpress.XtraEditors.Controls.SearchMode.AutoComplete;
             Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Nazwa", "Nazwa")});
