@@ -113,18 +113,18 @@ namespace Info_Ewidencja.Dialogs
                 return false;
             }
             int km, a, c;
-            if (!int.TryParse(kilometryEdit.Text.Replace(" ",""), out km) || km <= 0)
+            if (!OdczytajLiczbe(kilometryEdit, out km) || km <= 0)
             {
                 errorProvider.SetError(kilometryEdit, "Liczba kilomentów musi być większa od 0");
                 return false;
             }
             // A reading that is not a number, such as a lone minus sign, counts as not entered.
-            if (!int.TryParse(poczStanEdit.Text.Replace(" ",""), out a))
+            if (!OdczytajLiczbe(poczStanEdit, out a))
             {
                 errorProvider.SetError(poczStanEdit, "Wprowadź początkowy stan licznika");
                 return false;
             }
-            if (!int.TryParse(koncStanEdit.Text.Replace(" ",""), out c))
+            if (!OdczytajLiczbe(koncStanEdit, out c))
             {
                 errorProvider.SetError(koncStanEdit, "Wprowadź końcowy stan licznika");
                 return false;
@@ -403,6 +403,15 @@ namespace Info_Ewidencja.Dialogs
         }
         #endregion
         /// <summary>
+        /// A reading or distance as shown: spaces are stripped, because the numeric mask may show
+        /// digit-group separators in the text. Text that is not a number gives false.
+        /// </summary>
+        private static bool OdczytajLiczbe(Control pole, out int wartosc)
+        {
+            return int.TryParse(pole.Text.Replace(" ",""), out wartosc);
+        }
+
+        /// <summary>
         /// End reading is start plus distance, e.g. 12 500 plus 240 gives 12 740. Nothing is done
         /// while either field is empty or not a number.
         /// </summary>
@@ -411,7 +420,7 @@ namespace Info_Ewidencja.Dialogs
             if (!string.IsNullOrEmpty(poczStanEdit.Text) && !string.IsNullOrEmpty(kilometryEdit.Text))
             {
                 int pocz_stan, kilometry;
-                if (!int.TryParse(poczStanEdit.Text.Replace(" ",""), out pocz_stan) || !int.TryParse(kilometryEdit.Text.Replace(" ",""), out kilometry))
+                if (!OdczytajLiczbe(poczStanEdit, out pocz_stan) || !OdczytajLiczbe(kilometryEdit, out kilometry))
                     return;
                 koncStanEdit.Text = (pocz_stan + kilometry).ToString();
             }
@@ -449,7 +458,7 @@ namespace Info_Ewidencja.Dialogs
             {
                 // Text that is not yet a number, such as a lone minus sign, leaves the distance as it is.
                 int pocz_stan, stop_stan;
-                if (!int.TryParse(poczStanEdit.Text.Replace(" ",""), out pocz_stan) || !int.TryParse(koncStanEdit.Text.Replace(" ",""), out stop_stan))
+                if (!OdczytajLiczbe(poczStanEdit, out pocz_stan) || !OdczytajLiczbe(koncStanEdit, out stop_stan))
                     return;
                 int km = stop_stan - pocz_stan;
                 kilometryEdit.Text = km.ToString();
