@@ -79,7 +79,6 @@ namespace eDeklaracje
             }
 
             m_Base64Signed = ec2Xades.GetBase64Signed();
-            ec2Xades = null;
         }     
     }
 }
