@@ -123,11 +123,11 @@ namespace Info_Ewidencja.Components
         {
             int Max = 0;
             List<int> tagList = new List<int>();
-            foreach (Control b in Controls)
+            foreach (Control control in Controls)
             {
-                if (b.Tag != null && ChildReallyVisible(b))
+                if (control.Tag != null && ChildReallyVisible(control))
                 {
-                    tagList.Add((int)b.Tag);
+                    tagList.Add((int)control.Tag);
                 }
             }
 
@@ -166,9 +166,7 @@ namespace Info_Ewidencja.Components
         /// </summary>
         protected override bool IsInputKey(Keys keyData)
         {
-            Keys k = keyData;
-
-            switch (k)
+            switch (keyData)
             {
                 case Keys.Escape:
                 case Keys.Prior:
@@ -292,7 +290,7 @@ namespace Info_Ewidencja.Components
         /// </summary>
         public void CreateEditBack()
         {
-            int Fields = m_document.GetFieldsCount();
+            int fieldCount = m_document.GetFieldsCount();
 
             PageField f1 = null;
             int iEditField;
@@ -304,9 +302,9 @@ namespace Info_Ewidencja.Components
             }
 
             if (m_iActiveDocumentField < 0)
-                m_iActiveDocumentField = Fields - 1;
+                m_iActiveDocumentField = fieldCount - 1;
 
-            PageField f = (PageField)m_document.GetField(m_iActiveDocumentField--);
+            PageField f = m_document.GetField(m_iActiveDocumentField--);
 
             try
             {
@@ -336,7 +334,7 @@ namespace Info_Ewidencja.Components
         /// </summary>
         public void CreateEdit()
         {
-            int Fields = m_document.GetFieldsCount();
+            int fieldCount = m_document.GetFieldsCount();
 
             PageField f1 = null;
             int iEditField;
@@ -347,10 +345,10 @@ namespace Info_Ewidencja.Components
                 
             }
 
-            if (m_iActiveDocumentField >= Fields)
+            if (m_iActiveDocumentField >= fieldCount)
                 m_iActiveDocumentField = 0;
 
-            PageField f = (PageField)m_document.GetField(m_iActiveDocumentField++);
+            PageField f = m_document.GetField(m_iActiveDocumentField++);
 
             try
             {

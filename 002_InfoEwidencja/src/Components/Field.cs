@@ -220,10 +220,10 @@ namespace Info_Ewidencja.Components
         {
             // The local copy keeps a handler that unsubscribes between the null check and the call
             // from causing a NullReferenceException.
-            ValueChangedDelegate b = ValueChanged;
-            if (b != null)
+            ValueChangedDelegate handler = ValueChanged;
+            if (handler != null)
             {
-                b(new PageFieldEventArgs(m_document, Name, m_value));
+                handler(new PageFieldEventArgs(m_document, Name, m_value));
             }
         }
 

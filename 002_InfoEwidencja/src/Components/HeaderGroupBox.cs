@@ -39,8 +39,8 @@ namespace Info_Ewidencja.Components
 
 			// The line sits at half the font height and starts after the text, or ends before it
 			// in right-to-left layout.
-			Point start=new Point(ClientRectangle.Left,ClientRectangle.Top+(int)Font.Height/2);
-			Point end=new Point(ClientRectangle.Right,ClientRectangle.Top+(int)Font.Height/2);
+			Point start=new Point(ClientRectangle.Left,ClientRectangle.Top+Font.Height/2);
+			Point end=new Point(ClientRectangle.Right,ClientRectangle.Top+Font.Height/2);
 			if(RightToLeft!=RightToLeft.Yes)
 			{
 				start.X+=(int)size.Width;

@@ -30,27 +30,27 @@ namespace Info_Ewidencja.Components
         /// </summary>
         public PageField GetField(string name)
         {
-            PageField b = null;
-            foreach (PageField a in m_fields)
+            PageField found = null;
+            foreach (PageField field in m_fields)
             {
-                if (a.Name == name)
+                if (field.Name == name)
                 {
-                    b = a;
+                    found = field;
                     break;
                 }
             }
-            return b;
+            return found;
         }
 
         public void RemoveField(string name)
         {
-            foreach (PageField a in m_fields)
+            foreach (PageField field in m_fields)
             {
-                if (a.Name == name)
+                if (field.Name == name)
                 {
                     // break is required, because removing inside foreach makes the next MoveNext
                     // throw.
-                    m_fields.Remove(a);
+                    m_fields.Remove(field);
                     break;
                 }
             }
@@ -62,11 +62,11 @@ namespace Info_Ewidencja.Components
         public PageField GetTagField(string tag)
         {
             PageField f = null;
-            foreach (PageField a in m_fields)
+            foreach (PageField field in m_fields)
             {
-                if (a.Tag == tag)
+                if (field.Tag == tag)
                 {
-                    f = a;
+                    f = field;
                     break;
                 }
             }
@@ -141,8 +141,8 @@ namespace Info_Ewidencja.Components
             m_pagePanel = panel;
             for (int i = 0; i < m_fields.Count; i++ )            
             {
-                PageField a = (PageField)GetField(i);
-                a.SetFieldPanel(panel);
+                PageField field = GetField(i);
+                field.SetFieldPanel(panel);
             }
         }
 
@@ -169,8 +169,8 @@ namespace Info_Ewidencja.Components
         {
             // Derived length, truncated by the int cast: a width of 100 gives 8.1632, so 8. Widths
             // under about 12.25 give 0.
-            float charWidth = r.Width * 0.081632f;
-            PageTextField field = new PageTextField(m_document, r, this, (int) charWidth);
+            float maxChars = r.Width * 0.081632f;
+            PageTextField field = new PageTextField(m_document, r, this, (int) maxChars);
             field.Name = name;
             m_fields.Add(field);
 
@@ -179,8 +179,8 @@ namespace Info_Ewidencja.Components
 
         public PageField AddTextField(string name, RectangleF r, Field.Kategoria kategoria)
         {
-            float charWidth = r.Width * 0.081632f;
-            PageTextField field = new PageTextField(m_document, r, this, (int)charWidth, kategoria);
+            float maxChars = r.Width * 0.081632f;
+            PageTextField field = new PageTextField(m_document, r, this, (int)maxChars, kategoria);
             field.Name = name;
             m_fields.Add(field);
 

@@ -41,8 +41,7 @@ namespace Info_Ewidencja.Components
         /// </summary>
         protected override void FieldXDraw(PdfSharp.Drawing.XGraphics g, float scale)
         {
-            RectangleF r = m_rect;
-            r = ScaleRectF(scale);
+            RectangleF r = ScaleRectF(scale);
             if (Convert.ToBoolean(Value))
             {
 
@@ -53,8 +52,7 @@ namespace Info_Ewidencja.Components
 
         protected override void FieldDraw(Graphics g, float scale)
         {
-            RectangleF r = m_rect;
-            r = ScaleRectF(scale);
+            RectangleF r = ScaleRectF(scale);
             if (Convert.ToBoolean(Value))
             {
                 

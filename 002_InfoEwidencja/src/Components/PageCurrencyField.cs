@@ -10,16 +10,14 @@ namespace Info_Ewidencja.Components
         {            
             // Resets the value to 0.0 after the base constructor has run.
             m_type = FieldType.Currency;
-            double value = 0.0;
-            SetValue(value);           
+            SetValue(0.0);           
         }
 
         public PageCurrencyField(Document doc, RectangleF r, Page p)
             : base(doc, r, p)
         {
             m_type = FieldType.Currency;
-            double value = 0.0;
-            SetValue(value);
+            SetValue(0.0);
         }
     }
 }

@@ -12,32 +12,29 @@ namespace Info_Ewidencja.Components
         /// Up to 8 digits, optionally followed by a comma and up to 2 decimals. "12345678,90"
         /// passes, while "1.5" and "123456789" are rejected.
         /// </summary>
-        private const string Pattern1 = @"^[0-9]{1,8}([,][0-9]{0,2})?$";
+        private const string KwotaPattern = @"^[0-9]{1,8}([,][0-9]{0,2})?$";
                 
 
         public PageDoubleField(Document doc, RectangleF r, Page p, string regex)
             : base (doc, r, p, regex)            
         {            
             m_type = FieldType.Currency;
-            double value = 0.0;
-            SetValue(value);            
+            SetValue(0.0);            
             // Created after SetValue, which does not read it.
             m_addedValue = new AddedField();
         }
 
         public PageDoubleField(Document doc, RectangleF r, Page p)
-            : base(doc, r, p, Pattern1)            
+            : base(doc, r, p, KwotaPattern)            
         {
             m_type = FieldType.Currency;
-            double value = 0.0;
-            SetValue(value);
+            SetValue(0.0);
             m_addedValue = new AddedField();
         }
 
         protected override void FieldXDraw(PdfSharp.Drawing.XGraphics g, float scale)
         {
-            RectangleF r = m_rect;
-            r = ScaleRectF(scale);
+            RectangleF r = ScaleRectF(scale);
             float fSize = GetXFontSize(scale);
 
             PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("Arial", fSize, PdfSharp.Drawing.XFontStyleEx.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
@@ -56,8 +53,7 @@ namespace Info_Ewidencja.Components
 
         protected override void FieldDraw(Graphics g, float scale)
         {
-            RectangleF r = m_rect;
-            r = ScaleRectF(scale);
+            RectangleF r = ScaleRectF(scale);
             float fSize = GetFontSize(scale);
 
             float offset = GetCharOffset(scale);

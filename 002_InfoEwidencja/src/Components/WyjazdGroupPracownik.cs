@@ -200,12 +200,12 @@ namespace Info_Ewidencja.Components
                 // row stays saved and only the error message is shown.
                 if (e.Item.Tag.ToString() != "CelWyjazdu")
                 {
-                    Slownik slownikkmx = new Slownik();
+                    Slownik slownikKm = new Slownik();
 
-                    slownikkmx.Firma = Settings.Settings.DefaultFirma;
-                    slownikkmx.Nazwa = wartosc;
-                    slownikkmx.Wartosc = ((WyjazdyDialog)this.ParentForm).Kilometry.ToString();
-                    InstanceDB.DataBaseEPPS.InsertSlownik(slownikkmx);
+                    slownikKm.Firma = Settings.Settings.DefaultFirma;
+                    slownikKm.Nazwa = wartosc;
+                    slownikKm.Wartosc = ((WyjazdyDialog)this.ParentForm).Kilometry.ToString();
+                    InstanceDB.DataBaseEPPS.InsertSlownik(slownikKm);
                 }
 
                 CommonDialogs.MessageBoxInfo("Zapisano dane w słowniku");

@@ -329,16 +329,16 @@ namespace Info_Ewidencja.Documents
         {
             get
             {
-                PageField d = GetField(fieldName);
-                if (d != null)
-                    return Convert.ToDouble(d.Value);
+                PageField pf = GetField(fieldName);
+                if (pf != null)
+                    return Convert.ToDouble(pf.Value);
                 return 0;
             }
             set
             {
-                PageField d = GetField(fieldName);
-                if (d != null)
-                    d.SetValue(value);
+                PageField pf = GetField(fieldName);
+                if (pf != null)
+                    pf.SetValue(value);
             }
         }
 
@@ -558,7 +558,7 @@ namespace Info_Ewidencja.Documents
                         atLeastOne |= (bool)GetField(s).Value;
 
                     if (!atLeastOne)
-                        pf.SetValue((bool)true);
+                        pf.SetValue(true);
                 }
             }
         }
@@ -585,9 +585,9 @@ namespace Info_Ewidencja.Documents
                     if (count > 1 || count == 0)
                     {
                         foreach (string s in names)
-                            GetField(s).SetValue((bool)false);
+                            GetField(s).SetValue(false);
 
-                        pf.SetValue((bool)true);
+                        pf.SetValue(true);
                     }
                 }
             }
@@ -613,9 +613,9 @@ namespace Info_Ewidencja.Documents
                     if (count > 1)
                     {
                         foreach (string s in names)
-                            GetField(s).SetValue((bool)false);
+                            GetField(s).SetValue(false);
 
-                        pf.SetValue((bool)true);
+                        pf.SetValue(true);
                     }
                 }
             }
@@ -629,34 +629,34 @@ namespace Info_Ewidencja.Documents
         /// </summary>
         protected bool IsAllEmpty(string[] names)
         {
-            bool hasValue = true;
+            bool allEmpty = true;
             foreach (string s in names)
             {
                 PageField pf = GetField(s);
                 if (pf != null)
                 {
-                    hasValue = pf.IsEmpty();
-                    if (!hasValue)
+                    allEmpty = pf.IsEmpty();
+                    if (!allEmpty)
                         break;
                 }
             }
-            return hasValue;
+            return allEmpty;
         }
 
         protected bool IsAllEmpty(int from, int to)
         {
-            bool hasValue = true;
+            bool allEmpty = true;
             for (int i = from; i <= to; i++)
             {
                 PageField pf = GetField(i.ToString());
                 if (pf != null)
                 {
-                    hasValue = pf.IsEmpty();
-                    if (!hasValue)
+                    allEmpty = pf.IsEmpty();
+                    if (!allEmpty)
                         break;
                 }
             }
-            return hasValue;
+            return allEmpty;
         }
 
         /// <summary>
@@ -844,19 +844,19 @@ namespace Info_Ewidencja.Documents
         {
             string title = GetFriendlyName();
             int count = 0;
-            int i1 = 0;
+            int position = 0;
             for (int i = 0; i < m_documents.GetDocumentCount(); i++)
             {
                 if (m_documents.DocItems[i].GetTypeName() == GetTypeName())
                     count++;
 
                 if (m_documents.DocItems[i].Equals(this))
-                    i1 = count;
+                    position = count;
 
             }
 
             if (count > 1)
-                title = String.Format("{0} ({1}z{2})", GetFriendlyName(), i1, count);
+                title = String.Format("{0} ({1}z{2})", GetFriendlyName(), position, count);
             return title;
         }
 
@@ -1000,7 +1000,6 @@ namespace Info_Ewidencja.Documents
 
         public virtual void RunEvents(bool AfterRemove)
         {
-            DocType t = this.m_docType;
         }
 
     }
@@ -1089,13 +1088,12 @@ namespace Info_Ewidencja.Documents
         /// </summary>
         public Document GetDocumentByTitle(string title)
         {
-            Document doc = null;
             foreach (Document d in m_docItems)
             {
                 if (d.GetTitle() == title)
                     return d;
             }
-            return doc;
+            return null;
         }
 
         public Document GetFirstDocument(DocType t)
