@@ -53,7 +53,7 @@ namespace Tests
             finally { timer.Dispose(); }
 
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
-            Zestaw zapisany = InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma)[0];
+            Zestaw zapisany = InstanceDB.DataBaseEPPS.GetZestawyByFirma(firma)[0];
             Assert.Equal(StatusZestawu.Wysłany, zapisany.Status);
             Assert.Matches("^[0-9a-f]{32}$", zapisany.Deklaracja.RefId);
             Assert.Contains(">1000</Kwota>", zapisany.Deklaracja.Edek);

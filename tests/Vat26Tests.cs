@@ -93,15 +93,15 @@ namespace Tests
             typeof(SaveZestawDialog).GetMethod("OkClick", Prywatne).Invoke(dlg, null);
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
             Assert.True(docs.Edit);
-            Assert.Equal("|" + pojazdy[0].ID + "|" + pojazdy[1].ID + "|", InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma)[0].ListaPojazdow);
+            Assert.Equal("|" + pojazdy[0].ID + "|" + pojazdy[1].ID + "|", InstanceDB.DataBaseEPPS.GetZestawyByFirma(firma)[0].ListaPojazdow);
 
             // A later save updates the same set.
             docs.DocItems[0].GetField("w1c").SetValue("WX 12345");
             Assert.True((bool)typeof(WydrukiForm).GetMethod("SaveZestaw", Prywatne).Invoke(form, null));
-            Assert.Single(InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma));
+            Assert.Single(InstanceDB.DataBaseEPPS.GetZestawyByFirma(firma));
 
             WydrukiForm form2 = new WydrukiForm(true);
-            form2.LoadData(InstanceDB.DataBaseEPPS.GetZestawyByFrima(firma)[0], docs.ListaPojazdow);
+            form2.LoadData(InstanceDB.DataBaseEPPS.GetZestawyByFirma(firma)[0], docs.ListaPojazdow);
             Assert.Equal(docs.GetDocumentsData(), Docs(form2).GetDocumentsData());
             Assert.Equal("WX 12345", Docs(form2).DocItems[0].GetField("w1c").Value);
         }

@@ -188,7 +188,7 @@ namespace Belvator.DataBase
 
         public void UpdateUser(Users user) { Run(() => Update(user)); }
 
-        public List<Zestaw> GetZestawyByFrima(Firmy firma) { return Lista<Zestaw>("WHERE Firma = @ID ORDER BY DataZapisu", firma); }
+        public List<Zestaw> GetZestawyByFirma(Firmy firma) { return Lista<Zestaw>("WHERE Firma = @ID ORDER BY DataZapisu", firma); }
 
         public void UpdateZestaw(Zestaw zestaw) { Run(() => Update(zestaw)); }
 

@@ -16,7 +16,7 @@ namespace Info_Ewidencja.Dialogs
         {
             InitializeComponent();
 
-            lista_zestawow_grid.DataSource = InstanceDB.DataBaseEPPS.GetZestawyByFrima( Settings.Settings.DefaultFirma );
+            lista_zestawow_grid.DataSource = InstanceDB.DataBaseEPPS.GetZestawyByFirma( Settings.Settings.DefaultFirma );
             SetOkLabel( "Wczytaj" );
         }
 
