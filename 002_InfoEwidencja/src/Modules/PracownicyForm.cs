@@ -50,8 +50,8 @@ namespace Info_Ewidencja.Modules
         {
             base.OnAdd();
 
-            var tmp = new DodajPracownikaDialog { Edit = false };
-            if (tmp.ShowDialog() == DialogResult.OK)
+            var dialog = new DodajPracownikaDialog { Edit = false };
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // The grid is reloaded only when the dialog confirms, so a cancelled add leaves
                 // the list untouched.
@@ -72,7 +72,7 @@ namespace Info_Ewidencja.Modules
                 if (pracownicy_view.GetSelectedRows()[0] < 0)
                     return;
 
-                var row = pracownicy_view.GetRow(pracownicy_view.GetSelectedRows()[0]) as Osoby;
+                var pracownik = pracownicy_view.GetRow(pracownicy_view.GetSelectedRows()[0]) as Osoby;
                 try
                 {
                     if (CommonDialogs.MessageBoxYesNo("Usunąć pracownika?") != DialogResult.Yes)
@@ -80,7 +80,7 @@ namespace Info_Ewidencja.Modules
                     string msg = string.Empty;
                     // The data layer fills msg with the outcome text, which is shown to the user
                     // after the grid is reloaded.
-                    InstanceDB.DataBaseEPPS.DeletePracownik(row, ref msg);
+                    InstanceDB.DataBaseEPPS.DeletePracownik(pracownik, ref msg);
                     // Reloads the grid so the deleted person disappears from the list.
                     GetData();
 
@@ -106,9 +106,9 @@ namespace Info_Ewidencja.Modules
                 return;
 
             var pracownik = pracownicy_view.GetRow(row) as Osoby;
-            var tmp = new DodajPracownikaDialog { Edit = true };
-            tmp.SetData(pracownik);
-            if (tmp.ShowDialog() == DialogResult.OK)
+            var dialog = new DodajPracownikaDialog { Edit = true };
+            dialog.SetData(pracownik);
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 GetData();
 

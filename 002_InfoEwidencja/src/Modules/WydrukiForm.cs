@@ -192,9 +192,9 @@ namespace Info_Ewidencja.Modules
             // This is rendered pixels per print unit, and the height keeps the image's aspect
             // ratio. For example, at scale 1 an image 1000×1400 px gives scaleX ≈ 1.26 and
             // pageHeight ≈ 1110.
-            float scaleX = image.Width / (float)(793.33f*scale);
+            float scaleX = image.Width / 793.33f*scale;
             float pageHeight = image.Height / scaleX;
-            float pageWidth = (float)(793.33f*scale);
+            float pageWidth = 793.33f*scale;
 
             // When elementy is 2, only the fields are printed. When it is 1, only the PDF
             // background is printed. Any other value prints both.
@@ -275,32 +275,32 @@ namespace Info_Ewidencja.Modules
         public void LoadPdf()
         {         
             docs.ListaPojazdow = InstanceDB.DataBaseEPPS.GetPojazdyByFirma(Settings.Settings.DefaultFirma);
-            var unze = new Vat_26_Document(docs,true);
-            docs.DocItems.Add(unze);
-            unze.DocView = docItemView1;
+            var document = new Vat_26_Document(docs,true);
+            docs.DocItems.Add(document);
+            document.DocView = docItemView1;
 
-            docItemView1.SetDocument(unze);
+            docItemView1.SetDocument(document);
 
-            unze.GetField("1").SetValue(Settings.Settings.DefaultFirma.NIP);
-            unze.GetField("4").SetValue(1);
-            unze.GetField("5").SetValue(Settings.Settings.DefaultFirma.UrzadSkarbowy);
-            unze.GetField("6").SetValue(true);
-            unze.GetField("14").SetValue(DateTime.Now.ToString("dd-MM-yyyy"));
+            document.GetField("1").SetValue(Settings.Settings.DefaultFirma.NIP);
+            document.GetField("4").SetValue(1);
+            document.GetField("5").SetValue(Settings.Settings.DefaultFirma.UrzadSkarbowy);
+            document.GetField("6").SetValue(true);
+            document.GetField("14").SetValue(DateTime.Now.ToString("dd-MM-yyyy"));
 
-            unze.GetField("13").SetValue(Settings.Settings.DefaultFirma.Telefon);
+            document.GetField("13").SetValue(Settings.Settings.DefaultFirma.Telefon);
             if(Settings.Settings.DefaultFirma.IsOsFiz)
             {
-                unze.GetField("8.2").SetValue(true);
+                document.GetField("8.2").SetValue(true);
 
                 string text = Settings.Settings.DefaultFirma.Nazwisko + "; " + Settings.Settings.DefaultFirma.Imie + "; " + Settings.Settings.DefaultFirma.DataUrodzenia.ToString("dd-MM-yyyy");
-                unze.GetField("9").SetValue(text);
+                document.GetField("9").SetValue(text);
             }
             else
             {
-                unze.GetField("8.1").SetValue(true);
+                document.GetField("8.1").SetValue(true);
 
                 string text = Settings.Settings.DefaultFirma.Nazwa + "; " + Settings.Settings.DefaultFirma.REGON;
-                unze.GetField("9").SetValue(text);
+                document.GetField("9").SetValue(text);
             }
       
         }
@@ -324,18 +324,18 @@ namespace Info_Ewidencja.Modules
                 {
                     string[] entry = lines[i].Split('#');
 
-                    var unze = new Vat_26_Document(docs,true);
-                    docs.DocItems.Add(unze);
-                    unze.DocView = docItemView1;
+                    var document = new Vat_26_Document(docs,true);
+                    docs.DocItems.Add(document);
+                    document.DocView = docItemView1;
 
-                    docItemView1.SetDocument(unze);
+                    docItemView1.SetDocument(document);
 
                     for (int j = 0; j < entry.Length; j++)
                     {
                         string[] data = entry[j].Split('=');
                         if (data.Length == 2)
                         {
-                            unze.GetField(data[0]).SetValue(data[1]);
+                            document.GetField(data[0]).SetValue(data[1]);
                         }
                     }
                     string[] pojazdy = zestaw.ListaPojazdow.Split('|');

@@ -181,8 +181,8 @@ namespace Info_Ewidencja.Modules {
         /// </summary>
         private void filtrButton_Click(object sender, EventArgs e) {
             if (dataOdEdit.EditValue!=null && dataDoEdit.EditValue!=null) {
-                DevExpress.Data.Filtering.BetweenOperator la = new DevExpress.Data.Filtering.BetweenOperator("DataWyjazdu", dataOdEdit.EditValue, dataDoEdit.EditValue);
-                wyjazdy_view.ActiveFilterCriteria = la;
+                DevExpress.Data.Filtering.BetweenOperator dateFilter = new DevExpress.Data.Filtering.BetweenOperator("DataWyjazdu", dataOdEdit.EditValue, dataDoEdit.EditValue);
+                wyjazdy_view.ActiveFilterCriteria = dateFilter;
             }
 
            // The year alone does nothing; a month must also be chosen. The month list cannot be
@@ -194,15 +194,15 @@ namespace Info_Ewidencja.Modules {
                DateTime data_od = new DateTime(rok, this.miesiacEdit.SelectedIndex + 1, 1);
                DateTime data_do = data_od.AddMonths(1).AddDays(-1);
 
-               DevExpress.Data.Filtering.BetweenOperator la2 = new DevExpress.Data.Filtering.BetweenOperator("DataWyjazdu", data_od, data_do);
-               wyjazdy_view.ActiveFilterCriteria = la2;
+               DevExpress.Data.Filtering.BetweenOperator monthFilter = new DevExpress.Data.Filtering.BetweenOperator("DataWyjazdu", data_od, data_do);
+               wyjazdy_view.ActiveFilterCriteria = monthFilter;
             }
 
            if (!string.IsNullOrEmpty(Convert.ToString(opisTrasyFiltr.EditValue))) {
                // The route text is passed as a query parameter, so quotes or brackets typed by the
                // user are matched literally rather than parsed as criteria syntax.
-               DevExpress.Data.Filtering.CriteriaOperator coOperand2 = DevExpress.Data.Filtering.CriteriaOperator.Parse("Contains([OpisTrasy],(?))", new object[] { opisTrasyFiltr.EditValue });
-               wyjazdy_view.ActiveFilterCriteria = coOperand2;
+               DevExpress.Data.Filtering.CriteriaOperator routeFilter = DevExpress.Data.Filtering.CriteriaOperator.Parse("Contains([OpisTrasy],(?))", new object[] { opisTrasyFiltr.EditValue });
+               wyjazdy_view.ActiveFilterCriteria = routeFilter;
            }
         }
 
@@ -274,15 +274,15 @@ namespace Info_Ewidencja.Modules {
             this.ribbonControl1.ExpandCollapseItem.Name = "";
             this.ribbonControl1.Items.AddRange(new BarItem[] { this.zestawienie_miesieczne, this.zestawienie_kwartalne });
             this.ribbonControl1.MaxItemId = 6;
-            this.ribbonControl1.Size = new Size(0x333, 0x93);
+            this.ribbonControl1.Size = new Size(819, 147);
             this.ribbonControl1.Toolbar.ShowCustomizeItem = false;
             this.ribbonPage2.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] { this.zestawienia });
             this.wyjazdy_grid.Dock = DockStyle.Fill;
-            this.wyjazdy_grid.Location = new Point(3, 0x4b);
+            this.wyjazdy_grid.Location = new Point(3, 75);
             this.wyjazdy_grid.MainView = this.wyjazdy_view;
             this.wyjazdy_grid.MenuManager = this.ribbonControl1;
             this.wyjazdy_grid.Name = "wyjazdy_grid";
-            this.wyjazdy_grid.Size = new Size(0x32d, 0xe0);
+            this.wyjazdy_grid.Size = new Size(813, 224);
             this.wyjazdy_grid.TabIndex = 1;
             this.wyjazdy_grid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.wyjazdy_view });
             this.wyjazdy_view.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { 
@@ -392,12 +392,12 @@ namespace Info_Ewidencja.Modules {
             this.tableLayoutPanel1.Controls.Add(this.wyjazdy_grid, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 0);
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
-            this.tableLayoutPanel1.Location = new Point(0, 0x93);
+            this.tableLayoutPanel1.Location = new Point(0, 147);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 72f));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
-            this.tableLayoutPanel1.Size = new Size(0x333, 0x12e);
+            this.tableLayoutPanel1.Size = new Size(819, 302);
             this.tableLayoutPanel1.TabIndex = 2;
             this.panel1.Controls.Add(this.opisTrasyFiltr);
             this.panel1.Controls.Add(this.labelControl5);
@@ -414,32 +414,32 @@ namespace Info_Ewidencja.Modules {
             this.panel1.Dock = DockStyle.Fill;
             this.panel1.Location = new Point(3, 3);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x32d, 0x42);
+            this.panel1.Size = new Size(813, 66);
             this.panel1.TabIndex = 2;
-            this.opisTrasyFiltr.Location = new Point(78, 0x27);
+            this.opisTrasyFiltr.Location = new Point(78, 39);
             this.opisTrasyFiltr.MenuManager = this.ribbonControl1;
             this.opisTrasyFiltr.Name = "opisTrasyFiltr";
             this.opisTrasyFiltr.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            this.opisTrasyFiltr.Size = new Size(0xd1, 20);
-            this.opisTrasyFiltr.TabIndex = 0x7b;
-            this.labelControl5.Location = new Point(9, 0x2a);
+            this.opisTrasyFiltr.Size = new Size(209, 20);
+            this.opisTrasyFiltr.TabIndex = 123;
+            this.labelControl5.Location = new Point(9, 42);
             this.labelControl5.Name = "labelControl5";
-            this.labelControl5.Size = new Size(0x35, 13);
-            this.labelControl5.TabIndex = 0x7a;
+            this.labelControl5.Size = new Size(53, 13);
+            this.labelControl5.TabIndex = 122;
             this.labelControl5.Text = "Opis trasy:";
-            this.resetButton.Location = new Point(0x2df, 0x16);
+            this.resetButton.Location = new Point(735, 22);
             this.resetButton.Name = "resetButton";
-            this.resetButton.Size = new Size(0x4b, 0x17);
-            this.resetButton.TabIndex = 0x79;
+            this.resetButton.Size = new Size(75, 23);
+            this.resetButton.TabIndex = 121;
             this.resetButton.Text = "Resetuj";
             this.resetButton.Click += new EventHandler(this.resetButton_Click);
-            this.labelControl3.Location = new Point(0x1eb, 13);
+            this.labelControl3.Location = new Point(491, 13);
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Size = new Size(0x2a, 13);
+            this.labelControl3.Size = new Size(42, 13);
             this.labelControl3.TabIndex = 120;
             this.labelControl3.Text = "Data do:";
             this.dataDoEdit.EditValue = null;
-            this.dataDoEdit.Location = new Point(0x21b, 10);
+            this.dataDoEdit.Location = new Point(539, 10);
             this.dataDoEdit.Name = "dataDoEdit";
             this.dataDoEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.dataDoEdit.Properties.DisplayFormat.FormatString = "dd-MM-yyyy";
@@ -447,9 +447,9 @@ namespace Info_Ewidencja.Modules {
             this.dataDoEdit.Properties.Mask.EditMask = "dd-MM-yyyy";
             this.dataDoEdit.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.dataDoEdit.Size = new Size(100, 20);
-            this.dataDoEdit.TabIndex = 0x77;
+            this.dataDoEdit.TabIndex = 119;
             this.dataOdEdit.EditValue = null;
-            this.dataOdEdit.Location = new Point(0x173, 10);
+            this.dataOdEdit.Location = new Point(371, 10);
             this.dataOdEdit.Name = "dataOdEdit";
             this.dataOdEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.dataOdEdit.Properties.DisplayFormat.FormatString = "dd-MM-yyyy";
@@ -457,31 +457,31 @@ namespace Info_Ewidencja.Modules {
             this.dataOdEdit.Properties.Mask.EditMask = "dd-MM-yyyy";
             this.dataOdEdit.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton() });
             this.dataOdEdit.Size = new Size(100, 20);
-            this.dataOdEdit.TabIndex = 0x76;
-            this.labelControl2.Location = new Point(0x143, 13);
+            this.dataOdEdit.TabIndex = 118;
+            this.labelControl2.Location = new Point(323, 13);
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Size = new Size(0x2a, 13);
-            this.labelControl2.TabIndex = 0x75;
+            this.labelControl2.Size = new Size(42, 13);
+            this.labelControl2.TabIndex = 117;
             this.labelControl2.Text = "Data od:";
-            this.filtrButton.Location = new Point(0x28b, 0x16);
+            this.filtrButton.Location = new Point(651, 22);
             this.filtrButton.Name = "filtrButton";
-            this.filtrButton.Size = new Size(0x4b, 0x17);
-            this.filtrButton.TabIndex = 0x74;
+            this.filtrButton.Size = new Size(75, 23);
+            this.filtrButton.TabIndex = 116;
             this.filtrButton.Text = "Filtruj";
             this.filtrButton.Click += new EventHandler(this.filtrButton_Click);
-            this.labelControl4.Location = new Point(0xc4, 13);
+            this.labelControl4.Location = new Point(196, 13);
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Size = new Size(0x16, 13);
-            this.labelControl4.TabIndex = 0x73;
+            this.labelControl4.Size = new Size(22, 13);
+            this.labelControl4.TabIndex = 115;
             this.labelControl4.Text = "Rok:";
             this.rokEdit.EditValue = "2014";
-            this.rokEdit.Location = new Point(0xe0, 10);
+            this.rokEdit.Location = new Point(224, 10);
             this.rokEdit.Name = "rokEdit";
             this.rokEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.rokEdit.Properties.Items.AddRange(new object[] { "2014" });
-            this.rokEdit.Size = new Size(0x3f, 20);
-            this.rokEdit.TabIndex = 0x72;
-            this.miesiacEdit.Location = new Point(0x36, 10);
+            this.rokEdit.Size = new Size(63, 20);
+            this.rokEdit.TabIndex = 114;
+            this.miesiacEdit.Location = new Point(54, 10);
             this.miesiacEdit.Name = "miesiacEdit";
             this.miesiacEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.miesiacEdit.Properties.Items.AddRange(new object[] { "Styczeń", "Luty", "Marzec", "Kwiecień", "Maj", "Czerwiec", "Lipiec", "Sierpień", "Wrzesień", "Październik", "Listopad", "Grudzień" });
@@ -490,12 +490,12 @@ namespace Info_Ewidencja.Modules {
             this.miesiacEdit.TabIndex = 110;
             this.labelControl1.Location = new Point(10, 13);
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new Size(0x26, 13);
+            this.labelControl1.Size = new Size(38, 13);
             this.labelControl1.TabIndex = 0;
             this.labelControl1.Text = "Miesiąc:";
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(0x333, 0x1c1);
+            this.ClientSize = new Size(819, 449);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Cursor = Cursors.Default;
             this.Location = new Point(0, 0);

@@ -73,7 +73,7 @@ namespace Info_Ewidencja.Options
                     File.Copy(source, destination, true);
 
                     // Reopens the database after the copy, from the folder it was restored into.
-                    var instance = new InstanceDB(Path.GetDirectoryName(destination));
+                    new InstanceDB(Path.GetDirectoryName(destination));
 
                     CommonDialogs.MessageBoxDone();
                 }
