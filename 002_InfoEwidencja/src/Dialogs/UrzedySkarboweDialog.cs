@@ -142,7 +142,6 @@ namespace Info_Ewidencja.Dialogs
 
         private string GetUrzadString()
         {
-            string urzad = string.Empty;
             DataGridViewRow row_selected = dgvUrzedy.SelectedRows[0];
             
             return string.Format("{0} {1}",  row_selected.Cells[0].Value.ToString(), row_selected.Cells[3].Value.ToString());

@@ -112,19 +112,19 @@ namespace Info_Ewidencja.Dialogs
                 errorProvider.SetError(kilometryEdit, "Wprowadź liczbę kilometrów");
                 return false;
             }
-            int km, a, c;
+            int km, pocz_stan, konc_stan;
             if (!OdczytajLiczbe(kilometryEdit, out km) || km <= 0)
             {
                 errorProvider.SetError(kilometryEdit, "Liczba kilomentów musi być większa od 0");
                 return false;
             }
             // A reading that is not a number, such as a lone minus sign, counts as not entered.
-            if (!OdczytajLiczbe(poczStanEdit, out a))
+            if (!OdczytajLiczbe(poczStanEdit, out pocz_stan))
             {
                 errorProvider.SetError(poczStanEdit, "Wprowadź początkowy stan licznika");
                 return false;
             }
-            if (!OdczytajLiczbe(koncStanEdit, out c))
+            if (!OdczytajLiczbe(koncStanEdit, out konc_stan))
             {
                 errorProvider.SetError(koncStanEdit, "Wprowadź końcowy stan licznika");
                 return false;
@@ -133,7 +133,7 @@ namespace Info_Ewidencja.Dialogs
             // Distance must equal end minus start reading, e.g. start 12 500 and end 12 740
             // require 240. Spaces are stripped because the numeric mask may show digit-group
             // separators in the text.
-            if (km != c - a)
+            if (km != konc_stan - pocz_stan)
             {
                 errorProvider.SetError(kilometryEdit, "Liczba kilomentów nie zgadza się z różnicą pomiędzy stanami licznika");
                 return false;

@@ -235,21 +235,21 @@ namespace Info_Ewidencja.Dialogs
         {
             InitializeComponent();
             this.firmyEdit.Text = Info_Ewidencja.Settings.Settings.DefaultFirma.Nazwa;
-            DateTime start = DateTime.Now;
+            DateTime now = DateTime.Now;
             // Preselects the current quarter, not the previous one. For example, May (5) gives
             // index 1, "Kwiecień - Czerwiec".
-            if (start.Month >= 1 && start.Month <= 3)
+            if (now.Month >= 1 && now.Month <= 3)
             { this.kwartalEdit.SelectedIndex = 0; }
-            if (start.Month >= 4 && start.Month <= 6)
+            if (now.Month >= 4 && now.Month <= 6)
             { this.kwartalEdit.SelectedIndex = 1; }
-            if (start.Month >= 7 && start.Month <= 9)
+            if (now.Month >= 7 && now.Month <= 9)
             { this.kwartalEdit.SelectedIndex = 2; }
-            if (start.Month >= 10 && start.Month <= 12)
+            if (now.Month >= 10 && now.Month <= 12)
             { this.kwartalEdit.SelectedIndex = 3; }
             this.pojazdyEdit.Properties.DataSource =
                 Belvator.DataBase.InstanceDB.DataBaseEPPS.GetPojazdyByFirma(Info_Ewidencja.Settings.Settings.DefaultFirma);
             this.rokEdit.Properties.Items.AddRange(Info_Ewidencja.Tools.GetNumeryLat());
-            this.rokEdit.SelectedItem = start.Year.ToString();
+            this.rokEdit.SelectedItem = now.Year.ToString();
         }
         #endregion
 

@@ -26,7 +26,7 @@ namespace Info_Ewidencja.eDek2014
         /// <summary>
         /// Returns the indented XML as UTF-8 bytes, preceded by the UTF-8 byte order mark.
         /// </summary>
-        public static byte[] GetBuffer(Object pit, Type type)
+        public static byte[] GetBuffer(Object deklaracja, Type type)
         {
             MemoryStream mem = new MemoryStream();
 
@@ -36,7 +36,7 @@ namespace Info_Ewidencja.eDek2014
 
             XmlSerializer xs = new XmlSerializer(type);
 
-            xs.Serialize(xmltext, pit);
+            xs.Serialize(xmltext, deklaracja);
 
             // Serialize flushes the writer, so the stream holds the whole document before the
             // writer is closed.

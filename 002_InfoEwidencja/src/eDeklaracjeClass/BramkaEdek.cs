@@ -45,9 +45,7 @@ namespace Info_Ewidencja.eDeklaracjeClass
 
             res = test_gate.sendUnsignDocument(req);
 
-            UTF8Encoding u = new UTF8Encoding();
-
-            dek.Edek = u.GetString(dok);
+            dek.Edek = new UTF8Encoding().GetString(dok);
             dek.RefId = res.refId;
             return dek;
         }
@@ -64,9 +62,7 @@ namespace Info_Ewidencja.eDeklaracjeClass
 
             res = test_gate.sendDocument(req);
 
-            UTF8Encoding u = new UTF8Encoding();
-
-            dek.Edek = u.GetString(dok);
+            dek.Edek = new UTF8Encoding().GetString(dok);
             dek.RefId = res.refId;
             return dek;
         }
@@ -115,9 +111,7 @@ namespace Info_Ewidencja.eDeklaracjeClass
 
             res = main_gate.sendUnsignDocument(req);
 
-            UTF8Encoding u = new UTF8Encoding();
-
-            dek.Edek = u.GetString(dok);
+            dek.Edek = new UTF8Encoding().GetString(dok);
             dek.RefId = res.refId;
             return dek;
         }
@@ -133,9 +127,7 @@ namespace Info_Ewidencja.eDeklaracjeClass
 
             res = main_gate.sendDocument(req);
 
-            UTF8Encoding u = new UTF8Encoding();
-
-            dek.Edek = u.GetString(dok);
+            dek.Edek = new UTF8Encoding().GetString(dok);
             dek.RefId = res.refId;
             return dek;
         }

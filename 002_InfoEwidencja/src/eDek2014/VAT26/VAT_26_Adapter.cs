@@ -67,18 +67,18 @@ namespace Info_Ewidencja.eDek2014.VAT26
             dek.PozycjeSzczegolowe = new PozycjeSzczegolowe();
 
 
-            // Counts filled rows by their "b" column, so l is between 0 and 9.
-            int l = 0;
+            // Counts filled rows by their "b" column, so liczbaWierszy is between 0 and 9.
+            int liczbaWierszy = 0;
             for (int i = 1; i <= 9; i++)
             {
-                if (!string.IsNullOrEmpty(doc.GetField(string.Format("w{0}b", i)).Value.ToString())) l++;
+                if (!string.IsNullOrEmpty(doc.GetField(string.Format("w{0}b", i)).Value.ToString())) liczbaWierszy++;
             }
 
-            dek.PozycjeSzczegolowe.P_C = new PozycjeSzczegoloweP_C[l];
+            dek.PozycjeSzczegolowe.P_C = new PozycjeSzczegoloweP_C[liczbaWierszy];
 
-            // Rows 1 to l are written, so filled rows are expected to start at w1 with no gaps.
-            // For example, w1b and w2b filled give l = 2 and rows 1–2.
-            for (int i = 1; i <= l; i++)
+            // Rows 1 to liczbaWierszy are written, so filled rows are expected to start at w1 with no gaps.
+            // For example, w1b and w2b filled give liczbaWierszy = 2 and rows 1–2.
+            for (int i = 1; i <= liczbaWierszy; i++)
             {
                 dek.PozycjeSzczegolowe.P_C[i - 1] = new PozycjeSzczegoloweP_C();
                 dek.PozycjeSzczegolowe.P_C[i - 1].P_CB = doc.GetField(String.Format("w{0}b", i)).Value.ToString();
