@@ -23,7 +23,7 @@ namespace Tests
         {
             string dir = Path.GetDirectoryName(plik);
             while (!File.Exists(Path.Combine(dir, "InfoEwidencja.sln"))) dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, "002_InfoEwidencja", "src", "Scripts");
+            return Path.Combine(dir, "InfoEwidencja", "src", "Scripts");
         }
 
         // A fresh database brought up to date the way MainForm.SprawdzWersjeDB does it.
