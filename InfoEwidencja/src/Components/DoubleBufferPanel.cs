@@ -29,12 +29,12 @@ namespace Info_Ewidencja.Components
 
         protected override void WndProc(ref Message m)
         {           
-            // For scroll messages, low-word request code 5 is replaced by 4. The upper bits of
-            // WParam are kept unchanged.
+            // For scroll messages, the low-word request ThumbTrack (5) is replaced by ThumbPosition
+            // (4). The upper bits of WParam are kept unchanged.
             if (m.Msg == WM_HSCROLL || m.Msg == WM_VSCROLL)
             {                
-                if (((long)m.WParam & 0xFFFF) == 5)
-                    m.WParam = (IntPtr)((long)m.WParam & ~0xFFFF | 4);
+                if (((long)m.WParam & 0xFFFF) == (int)ScrollEventType.ThumbTrack)
+                    m.WParam = (IntPtr)((long)m.WParam & ~0xFFFF | (int)ScrollEventType.ThumbPosition);
             }
             base.WndProc(ref m);
         }
