@@ -132,9 +132,12 @@ namespace Tests
             {
                 Form dialog = Application.OpenForms.OfType<eDeklaracje.Forms.CertyfikatyDialog>().FirstOrDefault();
                 if (dialog == null) return;
-                Application.Idle -= wybierz;
-                foreach (ListViewItem item in dialog.Controls.OfType<ListView>().First().Items)
+                ListView lista = dialog.Controls.OfType<ListView>().First();
+                foreach (ListViewItem item in lista.Items)
                     item.Selected = (string)item.Tag == cert.Thumbprint;
+                // Mono reports no selected item until the list has a handle, which an early idle call can precede: wait for the next one.
+                if (lista.SelectedItems.Count == 0) return;
+                Application.Idle -= wybierz;
                 dialog.DialogResult = DialogResult.OK;
             };
             Application.Idle += wybierz;
