@@ -192,7 +192,7 @@ namespace Info_Ewidencja.Modules
             // This is rendered pixels per print unit, and the height keeps the image's aspect
             // ratio. For example, at scale 1 an image 1000×1400 px gives scaleX ≈ 1.26 and
             // pageHeight ≈ 1110.
-            float scaleX = image.Width / 793.33f*scale;
+            float scaleX = image.Width / (793.33f*scale);
             float pageHeight = image.Height / scaleX;
             float pageWidth = 793.33f*scale;
 
